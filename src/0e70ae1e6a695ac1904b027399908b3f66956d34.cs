@@ -1,0 +1,7 @@
+using LitJson;
+using UnityEngine;
+
+/// <summary>
+/// Takes no arguments and returns nothing.
+/// </summary>
+public delegate void CallRoleMoveEnd();

@@ -1,0 +1,17 @@
+using LitJson;
+using UnityEngine;
+
+/*
+animation启用状态
+*/
+namespace AnimationOrTween {
+	public enum DisableCondition
+	{
+		/// <summary>
+		/// Sign matches Direction: -1 disables after reverse, 1 after forward.
+		/// </summary>
+		DisableAfterReverse  = -1,
+		DoNotDisable  = 0,
+		DisableAfterForward  = 1,
+	}
+}

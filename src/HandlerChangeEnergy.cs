@@ -1,0 +1,50 @@
+using LitJson;
+
+public class HandlerChangeEnergy : HandlerMessage
+{
+	public HandlerChangeEnergy ()
+	{
+
+	}
+	public override void OnStart (int cmd = -1)
+	{
+	}
+	public override void RegisterSelf(HandlerMessage handler) {
+		
+		base.RegisterSelf(this);
+	}
+
+	public override void Join (object[] bisData = null)
+	{
+		Init ();
+        waitDataTime = 0.5f;
+		JsonData aa = new JsonData ();
+		aa ["data_sync_time"] = DataManager.playerData.utcTime;
+        aa["current_client_time"] = MagicTool.GetCurrentTime(false);
+        aa["current_energy"] = DataManager.playerData.energy;
+        aa["current_energy_time"] = DataManager.playerData.time;
+        RequestServerData(cmd, aa, ServerType.LogicServer, ConnectType.HTTP, false);
+	}
+
+    public override void HandleError(int cmd, int errorCode, string[] args)
+    {
+        if (errorCode != 110)
+        {
+            base.HandleError(cmd, errorCode, args);
+        }
+        EnergySystem.SetCurrentEnergy();
+    }
+
+	public override void HandleReceiveMessage (int cmd, JsonData data)
+	{
+		if(isDone){
+			return;
+		}
+
+		DataManager.playerData.utcTime= long.Parse( data["data_sync_time"].ToString());
+		DataManager.playerData.energy=  long.Parse( data["current_energy"].ToString());
+		DataManager.playerData.time=  long.Parse( data["current_energy_time"].ToString());
+		GameLogic.instance.dataManager.UpdatePlayerInfo (true);
+		NotifyUI_DataReady ();
+	}
+}

@@ -1,0 +1,12 @@
+using LitJson;
+using UnityEngine;
+
+public enum SceneType  {
+
+    /// <summary>
+    /// Values 0 to 2; a scene tile adds 1 for its asset names.
+    /// </summary>
+    PASTORALISM = 0,
+    DUNGEON = 1,
+    DESERT = 2,
+}
