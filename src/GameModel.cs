@@ -5,7 +5,7 @@
 using System;
 using System.Collections.Generic;
 
-public class GameModel
+namespace GameModel
 {
     /// <summary>
     /// 玩家背包物品数据

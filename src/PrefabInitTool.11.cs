@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class PrefabInitTool
+public partial class PrefabInitTool
 {
     /// <summary>
     /// Wires the role package window onto a bare prefab. Every child is found by index, so the

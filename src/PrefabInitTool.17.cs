@@ -3,7 +3,7 @@ using UnityEngine;
 /// Builds two UI screens in place from bare object trees: every widget, texture, font and handler
 /// link is added here, so each child must already exist at the index it is read from.
 /// </summary>
-public class PrefabInitTool
+public partial class PrefabInitTool
 {
 	/// <summary>
 	/// Sets up the level-select window: a header strip under Container, a clipped scrolling grid of

@@ -6,7 +6,7 @@ using UnityEngine;
 /// on the prefab's exact child order and count; reordering, inserting or removing a child shifts
 /// every GetChild index after it.
 /// </summary>
-public class PrefabInitTool
+public partial class PrefabInitTool
 {
     /// <summary>
     /// Expects the bundle tile to have at least twelve children (indices 0 to 11), with child 0

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class PrefabInitTool
+public partial class PrefabInitTool
 {
 	#region Help Methods
 

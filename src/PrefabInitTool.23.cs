@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public class PrefabInitTool
+public partial class PrefabInitTool
 {
     /// <summary>
     /// Builds the UI root by position: it expects camera at child 0 of the root, anchor at child 0

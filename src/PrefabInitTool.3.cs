@@ -1,5 +1,3 @@
-using UnityEditor;
-using UnityEditor.Animations;
 using UnityEngine;
 using LitJson;
 

@@ -5,7 +5,7 @@ using UnityEngine;
 /// on them, then wire the widgets into those handlers. Every child is found by its position in the
 /// hierarchy, not by name, so each method depends on the prefab's exact child order.
 /// </summary>
-public class PrefabInitTool
+public partial class PrefabInitTool
 {
     /// <summary>
     /// Expects passPanel to have at least 11 children in this order: close button, fail view,

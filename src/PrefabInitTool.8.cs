@@ -3,7 +3,7 @@
 /// exist in a fixed order. Each method only adds components, sets their look and hands references
 /// to the window's handler script.
 /// </summary>
-public class PrefabInitTool
+public partial class PrefabInitTool
 {
     /// <summary>
     /// Turns the out-of-energy window into a dialog. The children of powerNotEnough are read by
