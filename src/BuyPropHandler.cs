@@ -60,11 +60,11 @@ public class BuyPropHandler : UIHandler
         totalPrice.text = "" + num * info.price;
         transform.FindChild("PropDesc").GetComponent<UILabel>().text = PropTool.getGoodDesc(info.type);
 
-        if (PropTool.getGoodSameType(info.type) == GoodsType.SAME_TYPE_PET)
+        if (PropTool.getGoodSameType(info.type) == (int)GoodsSameType.PET)
         {
             properties.text = PropTool.getPetProperty(info.type, "    ");
         }
-        else if (PropTool.getPropSameType(info.type) == GoodsType.SAME_TYPE_PIT)
+        else if (PropTool.getPropSameType(info.type) == PropTool.STONE)
         {
             // Pit items name the good whose id is stored in otherInfo.
             properties.text = PropTool.getGoodName(int.Parse(PropConstants.MAP[info.type].otherInfo))+" x1";
@@ -72,7 +72,7 @@ public class BuyPropHandler : UIHandler
 
 
 
-        if (PropTool.getGoodSameType(info.type) == GoodsType.SAME_TYPE_PET)
+        if (PropTool.getGoodSameType(info.type) == (int)GoodsSameType.PET)
         {
             transform.FindChild("BuyNumLimit").gameObject.SetActive(false);
             maxNum = 1;

@@ -23,7 +23,7 @@ public class ComposeConstants
 			int price = int.Parse(StringUtil.getString(line, index++));
 			string resourceType = StringUtil.getString(line, index++);
 			bool isSliver = StringUtil.isEmptyLine(resourceType) || resourceType.Trim().Equals("0");
-			MAP.Add(id, new ComposeInfo(id,materialId, needNum, price, (GoodsType)(isSliver?GoodsType.SILVER_COIN:GoodsType.GOLD_COIN)));  
+			MAP.Add(id, new ComposeInfo(id,materialId, needNum, price, (GoodsType)(isSliver?GoodsType.SILVER_COIN:GoodsType.HAPPY_COIN)));  
 		}
 	}
 }

@@ -17,4 +17,8 @@ public enum ConditionType  {
     DEAD_TIME = 6,
     NO_NUMBER = 7,
     NO_SIGN = 8,
+    /// <summary>
+    /// 路上有地雷: 只让关卡界面显示地雷提示.
+    /// </summary>
+    MINE = 9,
 }

@@ -882,39 +882,39 @@ public class DataManager : MonoBehaviour
     static void InitTags()
     {
         walkAbleFlags = new int[] {
-        GoodsType.BOMB.GetHashCode(),
-        GoodsType.CLIENT.GetHashCode(),
-        GoodsType.PROP_CLOUDLAUNCHER.GetHashCode(),
-        GoodsType.PROP_PUMPKINHEAD.GetHashCode(),
+        GoodsType.PROP_BOMB.GetHashCode(),
+        GoodsType.ROLE_GIRL.GetHashCode(),
+        GoodsType.MONSTER_CLOUDSLAUNCHER.GetHashCode(),
+        GoodsType.MONSTER_PUMPKINHEAD.GetHashCode(),
         GoodsType.SCARECROW_CANDLE.GetHashCode(),
         GoodsType.SCORPION_STAR.GetHashCode(),
         GoodsType.Speed_PROP.GetHashCode(),
-        GoodsType.PROP_SCARETROW.GetHashCode(),
-        GoodsType.TREASUREBOX.GetHashCode(),
-        GoodsType.PROP_SCORPION.GetHashCode(),
-        GoodsType.PROP_TIMEBOMB.GetHashCode(),
+        GoodsType.MONSTER_SCARECROW.GetHashCode(),
+        GoodsType.BOX_TREASURE.GetHashCode(),
+        GoodsType.MONSTER_SCORPION.GetHashCode(),
+        GoodsType.ORGAN_TIMEBOMB.GetHashCode(),
         GoodsType.PROP_SCORPION_HOLE.GetHashCode(),
         GoodsType.PROP_SPEAR .GetHashCode(),
         GoodsType.PROP_SIGHTGLASS .GetHashCode(),
-        GoodsType.PROP_CROSSBOW.GetHashCode()
+        GoodsType.PROP_BOWARROW.GetHashCode()
       };
 
-        // Same as walkAbleFlags except without BOMB, which blocks a player riding a pet.
+        // Same as walkAbleFlags except without PROP_BOMB, which blocks a player riding a pet.
         walkAbleFlagsRode = new int[] {
-        GoodsType.CLIENT.GetHashCode(),
-        GoodsType.PROP_CLOUDLAUNCHER.GetHashCode(),
-        GoodsType.PROP_PUMPKINHEAD.GetHashCode(),
+        GoodsType.ROLE_GIRL.GetHashCode(),
+        GoodsType.MONSTER_CLOUDSLAUNCHER.GetHashCode(),
+        GoodsType.MONSTER_PUMPKINHEAD.GetHashCode(),
         GoodsType.SCARECROW_CANDLE.GetHashCode(),
         GoodsType.SCORPION_STAR.GetHashCode(),
         GoodsType.Speed_PROP.GetHashCode(),
-        GoodsType.PROP_SCARETROW.GetHashCode(),
-        GoodsType.TREASUREBOX.GetHashCode(),
-        GoodsType.PROP_SCORPION.GetHashCode(),
-        GoodsType.PROP_TIMEBOMB.GetHashCode(),
+        GoodsType.MONSTER_SCARECROW.GetHashCode(),
+        GoodsType.BOX_TREASURE.GetHashCode(),
+        GoodsType.MONSTER_SCORPION.GetHashCode(),
+        GoodsType.ORGAN_TIMEBOMB.GetHashCode(),
         GoodsType.PROP_SCORPION_HOLE.GetHashCode(),
         GoodsType.PROP_SPEAR .GetHashCode(),
         GoodsType.PROP_SIGHTGLASS .GetHashCode(),
-        GoodsType.PROP_CROSSBOW .GetHashCode()
+        GoodsType.PROP_BOWARROW .GetHashCode()
       };
 
         canDestoryBarrier = new int[] {

@@ -38,11 +38,11 @@ public class DeadPanelHandler : UIHandler
         bool hasProp = PropTool.getPropNum(propId) > 0;
         UseBtnPanel.SetActive(hasProp);
         BuyBtnPanel.SetActive(!hasProp);
-        if (propId == (int)GoodsType.PROP_ADD_TIME)
+        if (propId == (int)GoodsType.PROP_SANDGLASS)
         {
             title.spriteName = "AddtimeWord";
         }
-        else if (propId == (int)GoodsType.PROP_REBORN)
+        else if (propId == (int)GoodsType.PROP_LIFEBOTTLE)
         {
             title.spriteName = "RelifeWord";
         }
@@ -68,7 +68,7 @@ public class DeadPanelHandler : UIHandler
     {
         SceneForUiHandler handler = WindowManager.instance.currentWindows[WindowType.senceBottom].GetComponent<SceneForUiHandler>();
         // Revive skips the fly-to-bar animation; other items animate before the window closes.
-        if (propId != (int)GoodsType.PROP_REBORN)
+        if (propId != (int)GoodsType.PROP_LIFEBOTTLE)
         {
             yield return WindowManager.instance.StartCoroutine(handler.AddProp(propItem.transform.FindChild("Icon"), (GoodsType)propId, false));
         }
@@ -105,7 +105,7 @@ public class DeadPanelHandler : UIHandler
     public override void close()
     {
         base.close();
-        if (propId == (int)GoodsType.PROP_ADD_TIME || propId == (int)GoodsType.PROP_REBORN)
+        if (propId == (int)GoodsType.PROP_SANDGLASS || propId == (int)GoodsType.PROP_LIFEBOTTLE)
         {
             HMessage.BroadcastMessage("game_faile", null);
         }

@@ -19,7 +19,7 @@ public class FirstGetPropHandler : UIHandler {
 
 	public void initData(GoodsType goodsType){
 		// Item-type goods get the item title; every other type is shown as a monster.
-		if (PropTool.getGoodSameType ((int)goodsType) == (int)GoodsTypeSameName.itemType) {
+		if (PropTool.getGoodSameType ((int)goodsType) == (int)GoodsSameType.PROP) {
 			  title.spriteName = "FirstProp";
 		}else{
 			title.spriteName = "FirstMonster";
@@ -48,7 +48,7 @@ public class FirstGetPropHandler : UIHandler {
 
 	IEnumerator closeEffect(){
 		// Only items fly their icon into the bottom scene bar; monsters just close.
-		if (PropTool.getGoodSameType ((int)goodsType) == (int)GoodsTypeSameName.itemType) {
+		if (PropTool.getGoodSameType ((int)goodsType) == (int)GoodsSameType.PROP) {
 			WindowManager.instance.StartCoroutine (WindowManager.instance.CreatWindow(WindowType.senceBottom, 0f).GetComponent<SceneForUiHandler>().AddProp(prop.icon.transform, goodsType, false));
 		}
 		return yieldClose (0.2f);

@@ -278,7 +278,7 @@ public class GameLogic : MonoBehaviour {
     /// </summary>
     /// <param name="type">Type.</param>
     /// <param name="pickup">If set to <c>true</c> pickup.</param>
-    public void UpdateUIProp(GoodsType type,bool isPickUp,Point point){
+    public void UpdateUIProp(GoodsType type,bool isPickUp,Point point = null){
 		bool isFly = true;
         int positionX = 0;
         int positionY = 0;
@@ -350,7 +350,7 @@ public class GameLogic : MonoBehaviour {
     /// 游戏结束处理
     /// </summary>
     /// <param name="isWin"></param>
-    public void HandleGameOver(bool isWin){
+    public void HandleGameOver(bool isWin = true){
         UITool.forbidEveryBtn();
 		StartCoroutine (GameOver(isWin));
 

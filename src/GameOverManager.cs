@@ -102,9 +102,9 @@ public class GameOverManager
                 case ConditionType.KILL_MONSTER:
                 case ConditionType.COLLECT:
                     var type = int.Parse(array[1]);
-                    // A COMPANION goal is rewritten to the player's current companion type, so
+                    // A ROLE_GIRL goal is rewritten to the player's current companion type, so
                     // that pickups of that role match goodsType in ChangeCollectionGoods.
-                    type = type == (int)GoodsType.COMPANION ? (int)DataManager.playerData.companionRoleType : type;
+                    type = type == (int)GoodsType.ROLE_GIRL ? (int)DataManager.playerData.companionRoleType : type;
                     DataManager.mapData.taskConditions[i] = new TaskCondition((int)conditionType, type, int.Parse(array[2]));
                     break;
                 case ConditionType.GET_POINT:
@@ -168,7 +168,7 @@ public class GameOverManager
     /// 修改目标物品个数计数器
     /// </summary>
     /// <param name="type"></param>
-    public void ChangeCollectionGoods(GoodsType type, int count)
+    public void ChangeCollectionGoods(GoodsType type, int count = 1)
     {
         for (int i = 0; i < DataManager.mapData.taskConditions.Length; i++)
         {

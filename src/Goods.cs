@@ -339,7 +339,7 @@ public class Goods : MonoBehaviour
         return o.animation.isPlaying;
     }
 
-    public IEnumerator PlayFlashAnimation(GameObject o, int times, float duration, float endValue = 1)
+    public IEnumerator PlayFlashAnimation(GameObject o, int times, float duration = 0.15f, float endValue = 1)
     {
         Color itemColor = o.renderer.sharedMaterial.GetColor("_Color");
         Material mat = o.renderer.material;
@@ -380,14 +380,14 @@ public class Goods : MonoBehaviour
             yield return new WaitForEndOfFrame();
         }
     }
-    public void SetGameObjectAlpha(GameObject o, float alpha)
+    public void SetGameObjectAlpha(GameObject o, float alpha = 1f)
     {
         Color itemColor = o.renderer.sharedMaterial.GetColor("_Color");
         itemColor.a = alpha;
         o.renderer.sharedMaterial.SetColor("_Color", itemColor);
     }
 	
-	public void PlayRandomStandAnimation(int count, int fixIndex = -1)
+	public void PlayRandomStandAnimation(int count = 2, int fixIndex = -1)
 	{
 		
 		if(fixIndex == -1)

@@ -28,4 +28,8 @@ public enum GoodsActionType  {
     Drop = 19,
     InHole = 20,
     OutHole = 21,
+    /// <summary>
+    /// 被标记前由 Checked 转来的状态.
+    /// </summary>
+    BecomeUnChecked = 22,
 }

@@ -36,8 +36,8 @@ public class GoodsManager
             {
                 Point p = new Point(i, j);
 
-                // Inside scenes skip water tiles, so water terrain is only created for other scene
-                // types.
+                // Pastoral scenes skip water tiles, which LotusManager lays there, so water terrain is
+                // only created here for other scene types.
                 if (IsCreatSameSceneWorter(p))
                 {
                     GameObject child = GameObjectTool.CreatMapElement(MapTool.GetMapPointTerrain(p));
@@ -122,7 +122,7 @@ public class GoodsManager
 
     private bool IsCreatSameSceneWorter(Point p)
     {
-        if (DataManager.playerData.sceneType == ProgressManager.SceneType.INSIDE)
+        if (DataManager.playerData.sceneType == SceneType.PASTORALISM)
         {
             return (MapTool.GetMapPointTerrain(p) != GoodsType.TERRAIN_WORTER);
         }

@@ -8,6 +8,7 @@ public class HandlerChangeEnergy : HandlerMessage
 	}
 	public override void OnStart (int cmd = -1)
 	{
+		base.OnStart (Command.CHANGE_ENERGY);
 	}
 	public override void RegisterSelf(HandlerMessage handler) {
 		

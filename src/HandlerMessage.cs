@@ -70,7 +70,7 @@ public class HandlerMessage : MonoBehaviour {
     /// every handlerMessage Join 
     /// </summary>
     /// <param name="bisData"></param>
-    public virtual void Join(object[] bisData = null)
+    public virtual void Join(params object[] bisData)
     {
     }
 

@@ -36,10 +36,10 @@ public class HelpPanelHandler : TablePanelHandler {
 
 	void initData(){
 		foreach (PropLanguageInfo entry in PropConstants.MAP.Values) {
-			// Scrolls are listed together with monsters; goods of any other type are skipped.
-			if( PropTool.getGoodSameType( entry.id ) == (int)GoodsTypeSameName.scrollType || PropTool.getGoodSameType( entry.id ) == (int)GoodsTypeSameName.monsterType ){
+			// Organs are listed together with monsters; goods of any other type are skipped.
+			if( PropTool.getGoodSameType( entry.id ) == (int)GoodsSameType.ORGAN || PropTool.getGoodSameType( entry.id ) == (int)GoodsSameType.MONSTER ){
 					createItem( entry ,MONSTER_INSTRODUCTION );
-			}else if (PropTool.getGoodSameType( entry.id ) == (int)GoodsTypeSameName.itemType ){
+			}else if (PropTool.getGoodSameType( entry.id ) == (int)GoodsSameType.PROP ){
 				createItem( entry ,PROP_INSTRODUCTION);
 			}
 		}

@@ -84,7 +84,7 @@ public class LanguageResources
 		return get(key, args);
 	}
 
-	public static string get(string key, string[] args = null)
+	public static string get(string key, params string[] args)
 	{
 		string ret = null;
 		if (MAP.ContainsKey(key))

@@ -40,7 +40,7 @@ public class LoginHandler : UIHandler
         if(SDKServices.loginState == LoginState.Account)
         {
             AccountPanel.SetActive(true);
-        }else if(SDKServices.loginState == LoginState.Guest)
+        }else if(SDKServices.loginState == LoginState.Guester)
         {
             GuestPanel.SetActive(true);
         }else

@@ -12,10 +12,10 @@ public class LotusManager : MonoBehaviour
     /// 加入木板
     /// </summary>
 	public void Join(){
-        // Blocked cells are placed first; that method returns at once for FROM_PASTORALISM, so
+        // Blocked cells are placed first; that method returns at once for PASTORALISM, so
         // only non-pastoral maps get per-cell blocks and then stop here.
         CreatMapCannotInArea();
-		if(DataManager.playerData.sceneType != SceneType.FROM_PASTORALISM){
+		if(DataManager.playerData.sceneType != SceneType.PASTORALISM){
 			return;
 		}
 
@@ -58,7 +58,7 @@ public class LotusManager : MonoBehaviour
         if (DataManager.mapData.cannotInArea == null) {
             return;
         }
-        if(DataManager.playerData.sceneType == SceneType.FROM_PASTORALISM){
+        if(DataManager.playerData.sceneType == SceneType.PASTORALISM){
             return;
         }
         for (int i = 0; i < DataManager.mapData.cannotInArea.Length; i++) {

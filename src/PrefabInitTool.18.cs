@@ -12,9 +12,9 @@ public partial class PrefabInitTool {
     private static void initShopBuy(GameObject shopBuy)
     {
         UIPanel panel = shopBuy.AddComponent<UIPanel>();
-		// The handler is added as its concrete type and held as WindowBase, so the BuyPropHandler
+		// The handler is added as its concrete type and held as UIHandler, so the BuyPropHandler
 		// casts at the end always succeed.
-		WindowBase window = shopBuy.AddComponent<BuyPropHandler>();
+		UIHandler window = shopBuy.AddComponent<BuyPropHandler>();
 
         //窗口背景
 		GameObject background = shopBuy.transform.GetChild(0).gameObject;

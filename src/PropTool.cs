@@ -38,7 +38,7 @@ public class PropTool {
         string pngUrl = PROP + type;
         // Clothing icons have boy and girl variants chosen by the main role; for prop type 4412
         // and role boy the name is "prop4412_b". The one excluded item has a single shared icon.
-        if (getPropSameType(type) == CLOTH && type != (int)GoodsType.COLLECT_WUDI_TRANSLATE)
+        if (getPropSameType(type) == CLOTH && type != (int)GoodsType.PROP_CLOTH)
         {
             if (DataManager.playerData.mainRoleType == GoodsType.ROLE_BOY)
             {
@@ -223,7 +223,7 @@ public class PropTool {
 	/// </summary>
 	public static void setCurrentPetId(int petId) {
         JsonData json = new JsonData();
-        json["propOperType"] = (int)PropOperType.WEAR;
+        json["propOperType"] = (int)PropOperType.EQUIP;
         PropInfo petInfo = new PropInfo(petId, 1);
         json["props"] = JsonMapper.ToJson(new PropInfo[]{petInfo});
         HMessage.BroadcastMessage("oper_prop", json);
@@ -320,7 +320,7 @@ public class PropTool {
             int typeId = (int)gameProp.type;
             if (getPropSameType(typeId) == CLOTH)
             {
-                if (typeId == (int)GoodsType.COLLECT_WUDI_TRANSLATE)
+                if (typeId == (int)GoodsType.PROP_CLOTH)
                 {
                 Add(list, new PropInfo((int)gameProp.type, gameProp.FixCount));
                 }
@@ -344,7 +344,7 @@ public class PropTool {
         foreach (ownPropInfo gameProp in DataManager.playerData.ownProp)
         {
             int typeId = (int)gameProp.type;
-            if (getPropSameType(typeId) == CLOTH && (typeId != (int)GoodsType.COLLECT_WUDI_TRANSLATE))
+            if (getPropSameType(typeId) == CLOTH && (typeId != (int)GoodsType.PROP_CLOTH))
             {
                 ClothInfo info = new ClothInfo((int)gameProp.type, gameProp.FixCount, gameProp.property);
 				

@@ -51,7 +51,7 @@ public class RoleManager {
 	/// <returns></returns>
 	private bool CheckisFindRoad() {                        
 		for ( int i = 0; i < DataManager.mapData.taskConditions.Length; i++ ) {
-			if ( DataManager.mapData.taskConditions[i].conditionType == TaskConditionType.FindRoad ) {
+			if ( DataManager.mapData.taskConditions[i].conditionType == (int)ConditionType.FIND_ROAD ) {
 				return true;
 			}
 		}

@@ -496,7 +496,7 @@ public class SceneForUiHandler : UIHandler
 
         // Material goods show the amount collected in this level (tempReward, 0 if absent) rather
         // than the owned stock, and only pulse ScaleGroup3 at a smaller scale.
-        if (goodsType == GoodsType.PROP_CLOTH || PropTool.getPropSameType((int)goodsType) == (int)GoodsType.RES_PROP_MATERIAL)
+        if (goodsType == GoodsType.PROP_CLOTH || PropTool.getPropSameType((int)goodsType) == PropTool.MATERIAL)
         {
             int num = 0;
             if (GameLogic.instance.gameOverManager.taskData.tempReward.ContainsKey(goodsType))
@@ -629,7 +629,7 @@ public class SceneForUiHandler : UIHandler
         {
             return clothMaterial.transform;
         }
-        else if (PropTool.getPropSameType((int)goodsType) == (int)GoodsType.RES_PROP_MATERIAL)
+        else if (PropTool.getPropSameType((int)goodsType) == PropTool.MATERIAL)
         {
             return weaponMaterial.transform;
         }
@@ -657,9 +657,9 @@ public class SceneForUiHandler : UIHandler
 			// "condition" and the first '_' is parsed as the condition type. A name without that
 			// shape makes Substring or int.Parse throw.
 			int type = int.Parse(name.Substring("condition".Length, p - "condition".Length));
-            if (type ==(int)ConditionType.GOTGOODS)
+            if (type ==(int)ConditionType.COLLECT)
             {
-                // For GOTGOODS icons, the segment between the first and second '_' is the goods
+                // For COLLECT icons, the segment between the first and second '_' is the goods
                 // id. It must be followed by another '_' or p2 is -1 and Substring throws.
                 int p2 = name.IndexOf("_", p + 1);
                 int id = int.Parse(name.Substring(p + 1, p2 - p - 1));
@@ -728,17 +728,17 @@ public class SceneForUiHandler : UIHandler
             {
                 hasRoadMine = true;
             }
-            if (con.conditionType == (int)ConditionType.SANDGLASS)
+            if (con.conditionType == (int)ConditionType.DEAD_TIME)
             {   //沙漏UI特殊处理
                 conditionItems[i] = deadTimePanel.GetComponent<ConditionItemHandler>();
 
             }
-            else if (con.conditionType == (int)ConditionType.ESCAPE_LV)
+            else if (con.conditionType == (int)ConditionType.NO_SIGN)
             {
                 conditionItems[i] = noSignPanel.GetComponent<ConditionItemHandler>();
 
             }
-            else if (con.conditionType == (int)ConditionType.ESCAPE_NUM)
+            else if (con.conditionType == (int)ConditionType.NO_NUMBER)
             {
                 conditionItems[i] = noNumPanel.GetComponent<ConditionItemHandler>();
 
@@ -864,7 +864,7 @@ public class SceneForUiHandler : UIHandler
         // moves the single selection to that item.
         if (item == lastSelectBottomItem)
         {
-            jd ["playerAction"] = (int)PlayerAction.NONE;
+            jd ["playerAction"] = (int)GoodsType.NONE;
             HMessage.BroadcastMessage ("player_action", jd);
             item.GetComponent<PropItemHandler> ().setUnSelected ();
             lastSelectBottomItem = null;

@@ -9,4 +9,8 @@ public enum SceneType  {
     PASTORALISM = 0,
     DUNGEON = 1,
     DESERT = 2,
+    /// <summary>
+    /// 尚未加载任何场景.
+    /// </summary>
+    NONE = -1,
 }

@@ -52,7 +52,7 @@ public class BoxScore : GoodsScore
     public BoxScore(int pointItem,int score,int moreOneExtraScore) : base()
     {
         this.pointItem = pointItem;
-        this.goodsType = GoodsType.TREASUREBOX.GetHashCode();
+        this.goodsType = GoodsType.BOX_TREASURE.GetHashCode();
         this.score = score;
         this.moreOneExtraScore = moreOneExtraScore;
     }

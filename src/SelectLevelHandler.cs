@@ -710,7 +710,7 @@ public class SelectLevelHandler : UIHandler
 
     public void noticeMaterialNumChanged()
     {
-        if (!OtherInfo.GetValue(EnumOtherInfoTag.playerEverComposed))
+        if (!OtherInfo.GetValue(OtherInfo.CLOTHC_COMPOSE))
         {
             // If the player has never composed, the 4401 recipe is checked first, and an
             // affordable one points the compose button at tab 2.

@@ -22,9 +22,9 @@ public class ServerSocket : MonoBehaviour
     private const string localIP = "192.168.2.17";
 
     private const string PublicIP = "203.0.113.14";
-    public const string IP = "192.168.2.17";
+    public static string IP = "192.168.2.17";
 
-    public const int PORT = 9132;
+    public static int PORT = 9132;
 
     public static ServerSocket instance;
     private DataHander dataHander;
@@ -58,6 +58,9 @@ public class ServerSocket : MonoBehaviour
     void Awake()
     {
         instance = this;
+        // The server the game talks to, if set, instead of the fixed address.
+        IP = PlayerPrefs.GetString("server_ip", IP);
+        PORT = PlayerPrefs.GetInt("server_port", PORT);
     }
 
     void Start()

@@ -162,7 +162,7 @@ public class ShopHandler : TablePanelHandler {
 		}
 	}
 	
-	public void gotoRechargeSheet(GameObject o){
+	public void gotoRechargeSheet(GameObject o = null){
 		clickSelectBtn(btns[RECHARGE_INDEX].gameObject);
 	}
 	

@@ -195,7 +195,7 @@ public class TAnimationTool : MonoBehaviour
     /// <summary>
     /// Returns the existing component when there is one, otherwise adds one.
     /// </summary>
-    public static Component CheckComponent<T>(GameObject o)
+    public static T CheckComponent<T>(GameObject o) where T : Component
     {
         Component com = o.GetComponent(typeof(T));
         if (com == null)
@@ -203,6 +203,6 @@ public class TAnimationTool : MonoBehaviour
             com = o.AddComponent(typeof(T));
         }
 
-        return com;
+        return (T)com;
     }
 }

@@ -146,8 +146,7 @@ public class TFramedAniamtion : TAnimation
 
     protected override void OnUpdate(float deltaTime)
     {
-        // Keeps updating while stopped if GameLogic.instance.isStop is set.
-        if (!_isPlaying && !GameLogic.instance.isStop) return;
+        if (!_isPlaying) return;
 
         if (fframe >= length && isClock)
         {

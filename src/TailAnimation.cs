@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System;
 using UnityEngine;
+using LitJson;
 
 [AddComponentMenu("DRABEVIO/Animations/Tail Animation")]  
 public class TailAnimation : TFramedAniamtion
@@ -13,8 +14,7 @@ public class TailAnimation : TFramedAniamtion
 
 
     /// <summary>
-    /// Shared cache keyed by asset name; DecodeTAGP here adds nothing to it, so GetTAGPData throws
-    /// unless an entry with that name is already present.
+    /// Shared cache keyed by asset name, filled by DecodeTAGP.
     /// </summary>
     static Dictionary<string, TailAnimationData> TAGPMap = new Dictionary<string, TailAnimationData>();
 
@@ -141,13 +141,18 @@ public class TailAnimation : TFramedAniamtion
         transform.localEulerAngles = current;
     }
 
+    /// <summary>
+    /// The TAGP text is JSON shaped like TailAnimationData: allAnimations holds one array of child
+    /// transforms per frame, info the fps, length and children. Each asset is decoded once.
+    /// </summary>
     public static void DecodeTAGP(TextAsset TAGPText)
     {
 
-        if (TAGPText == null)
+        if (TAGPText == null || TAGPMap.ContainsKey(TAGPText.name))
         {
             return;
         }
+        TAGPMap.Add(TAGPText.name, JsonMapper.ToObject<TailAnimationData>(TAGPText.text));
     }
 
     public static void DecodeTAGP(TextAsset[] TAGPTexts)

@@ -10,7 +10,7 @@ public class TORVORIXTool
     /// <summary>
     /// Opens the recharge window and passes the type and extra values to its handler.
     /// </summary>
-    public static void showRechargePanel(RechargeType type, int[] otherInfo) {
+    public static void showRechargePanel(RechargeType type, params int[] otherInfo) {
         GameObject go = WindowManager.instance.CreatWindow(WindowType.TORVORIXRecharge);
         TorvorixRechargeHandler handley = go.GetComponent<TorvorixRechargeHandler>();
         handley.initData(type, otherInfo);

@@ -725,7 +725,7 @@ public class UIEvent : MonoBehaviour
         int type = int.Parse(parameters["type"].ToString());
         string otherInfo = parameters["other_info"].ToString();
         rechargeRMBInfo = RechargeData.GetRechargeInfo(type, otherInfo);
-        HandleRechargeDone(rechargeRMBInfo, 0);
+        SDKServices.instance.SDKPay(rechargeRMBInfo.id + string.Empty, rechargeRMBInfo.rechargeOtherInfo);
     }
     public void SDKPayCallBack(JsonData parameters)
     {

@@ -115,7 +115,7 @@ public class UIHandler : MonoBehaviour {
 	//子类重写此方法，指示是否需要水波纹
 	public virtual bool needWaveEffect()
 	{
-		return this.level != UILevel.BASE && this.level != UILevel.TOP_ITEM;
+		return this.level != UILevel.BACK_GROUD && this.level != UILevel.TOP_ITEM;
 	}
 
 	protected virtual void onStart()

@@ -43,7 +43,7 @@ public class UIHandlerWaveEffect : WaveEffect
         if(oldPosition.x == targetPositon.x && oldPosition.y == targetPositon.y)
         {
 
-            if (level >= UILevel.level_3)
+            if (level >= UILevel.UI_DIALOG)
             {
                 UITool.showWaveEffect(this.transform, oldScale, uiHandlerRange, uiHandlerDurationForDialog);
 
@@ -65,7 +65,7 @@ public class UIHandlerWaveEffect : WaveEffect
     {
         UILevel level = transform.GetComponent<UIHandler>().level;
 
-        if(level >= UILevel.level_3)
+        if(level >= UILevel.UI_DIALOG)
         {
             speed = 400;
         }
@@ -99,7 +99,7 @@ public class UIHandlerWaveEffect : WaveEffect
 
         if (oldPosition.x == targetPositon.x && oldPosition.y == targetPositon.y)
         {
-            if (level >= UILevel.level_3)
+            if (level >= UILevel.UI_DIALOG)
             {
                 return UITool.yieldShowWaveEffect(this.transform, oldScale, uiHandlerRange, uiHandlerDurationForDialog);
             }

@@ -660,9 +660,10 @@ public class UITool
             return false;
         }
 
-        // The limit reuses GET_PROP_FLY_HEIGHT_SPEED, so the cap is 30 for whatever
-        // getZhAndEnCharNum returns; changing that constant also changes the allowed name length.
-        if (EncodingTool.getZhAndEnCharNum(name).Length > GET_PROP_FLY_HEIGHT_SPEED)
+        // The limit reuses GET_PROP_FLY_HEIGHT_SPEED (30), a Chinese character counting as two;
+        // changing that constant also changes the allowed name length.
+        int[] charNums = EncodingTool.getZhAndEnCharNum(name);
+        if (charNums[0] * 2 + charNums[1] > GET_PROP_FLY_HEIGHT_SPEED)
         {
             showPropBoxTips(src, LanguageResources.getErrorMsg(1068));
             return false;

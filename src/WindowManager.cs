@@ -527,12 +527,12 @@ public class WindowManager : MonoBehaviour
 		}
 
 		/// <summary>
-		/// TIPS, DEEPEST, UI_DIALOG and TOP_ITEM levels never get the shared shade.
+		/// TIPS, BACK_GROUD, UI_DIALOG and TOP_ITEM levels never get the shared shade.
 		/// </summary>
 		private bool hasPublicShade (WindowType type)
 		{
 				UILevel level = allWindows [type].GetComponent<UIHandler> ().getUILevel ();
-				return level != UILevel.TIPS && level != UILevel.DEEPEST && level != UILevel.UI_DIALOG && level != UILevel.TOP_ITEM;
+				return level != UILevel.TIPS && level != UILevel.BACK_GROUD && level != UILevel.UI_DIALOG && level != UILevel.TOP_ITEM;
 		}
 
 
