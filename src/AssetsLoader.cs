@@ -14,7 +14,7 @@ using UnityEngine;
 ///   Config/**          config texts, by relative path without extension ("language", "Map/1_1")
 ///   Art.txt            placeholders by kind: a "[texture]", "[material]", "[shader]", "[font]" or
 ///                      "[audio]" line, then one name per line
-///   Prefabs/*.txt      UI prefab layouts
+///   Prefabs/*.txt      UI prefab layouts (on layer UI_LAYER, which ClickEvent's rays skip)
 ///   Goods/*.txt        goods prefab layouts: Comm.txt, Boy.txt, Girl.txt, Scene0.txt ...
 ///   Resources/*.txt    goods prefab layouts that Resources.Load finds, by file name and prefab name
 /// A layout holds one GameObject per line, its name, indented one step deeper than its parent;
@@ -22,16 +22,18 @@ using UnityEngine;
 /// (EngineLoop.MakePrefab): nothing on them wakes, and Object.Instantiate gives live copies.
 /// A name may be followed by " : " and words: a component's type name (added to the object), a
 /// tag ("#MainCamera"), "p=x,y,z" and "r=x,y,z" for the local position and rotation, "c=x,y,z"
-/// for a BoxCollider of that size, "~EnumName" for an Animation with one clip per member of that
-/// enum (lower case, as the goods play them), or "xN" for a renderer with N materials (one named
-/// like the object, or name_1 .. name_N). Every goods object has a renderer (x1 unless told
-/// otherwise).
+/// for a BoxCollider of that size ("t=x,y,z" for a trigger), "~EnumName" for an Animation with
+/// one clip per member of that enum (lower case, as the goods play them), or "xN" for a renderer
+/// with N materials (one named like the object, or name_1 .. name_N). Every goods object has a
+/// renderer (x1 unless told otherwise).
 /// </summary>
 public class AssetsLoader : MonoBehaviour
 {
     public static AssetsLoader instance;
 
     public const string VERSION_FILE = "version.txt";
+    //界面所在的层 (场景里的点击只看Default层)
+    public const int UI_LAYER = 5;
 
     //本地资源版本
     public int localVersionId;
@@ -207,7 +209,7 @@ public class AssetsLoader : MonoBehaviour
         AssetsData.uiPrefabs.Clear();
         foreach (string key in ListFiles("Prefabs"))
         {
-            foreach (GameObject prefab in BuildLayout(ReadFile(key), false))
+            foreach (GameObject prefab in BuildLayout(ReadFile(key), false, UI_LAYER))
             {
                 AssetsData.uiPrefabs[prefab.name] = prefab;
             }
@@ -236,7 +238,7 @@ public class AssetsLoader : MonoBehaviour
         foreach (string key in ListFiles("Resources"))
         {
             string folder = key.Substring("Resources/".Length, key.Length - "Resources/".Length - Path.GetExtension(key).Length);
-            foreach (GameObject prefab in BuildLayout(ReadFile(key), true))
+            foreach (GameObject prefab in BuildLayout(ReadFile(key), true, 0))
             {
                 Resources.Register(folder + "/" + prefab.name, prefab);
             }
@@ -247,7 +249,7 @@ public class AssetsLoader : MonoBehaviour
     Dictionary<string, GameObject> LoadGoods(string group)
     {
         Dictionary<string, GameObject> goods = new Dictionary<string, GameObject>();
-        foreach (GameObject prefab in BuildLayout(ReadFile("Goods/" + group + ".txt"), true))
+        foreach (GameObject prefab in BuildLayout(ReadFile("Goods/" + group + ".txt"), true, 0))
         {
             goods[prefab.name] = prefab;
         }
@@ -257,7 +259,7 @@ public class AssetsLoader : MonoBehaviour
     /// <summary>
     /// 按布局文本创建预设体
     /// </summary>
-    static List<GameObject> BuildLayout(string text, bool withRenderer)
+    static List<GameObject> BuildLayout(string text, bool withRenderer, int layer)
     {
         List<GameObject> roots = new List<GameObject>();
         List<int> indents = new List<int>();
@@ -286,6 +288,7 @@ public class AssetsLoader : MonoBehaviour
             // The object leaves the scene (or joins its prefab) before it gets its components, so
             // no Awake runs on a template.
             GameObject o = new GameObject(name);
+            o.layer = layer;
             if (parents.Count == 0)
             {
                 EngineLoop.MakePrefab(o);
@@ -313,9 +316,11 @@ public class AssetsLoader : MonoBehaviour
                 {
                     o.transform.localEulerAngles = ParseVector(extra.Substring(2));
                 }
-                else if (extra.StartsWith("c="))
+                else if (extra.StartsWith("c=") || extra.StartsWith("t="))
                 {
-                    o.AddComponent<BoxCollider>().size = ParseVector(extra.Substring(2));
+                    BoxCollider collider = o.AddComponent<BoxCollider>();
+                    collider.size = ParseVector(extra.Substring(2));
+                    collider.isTrigger = extra.StartsWith("t=");
                 }
                 else if (!(extra.StartsWith("x") && int.TryParse(extra.Substring(1), out materialCount)))
                 {

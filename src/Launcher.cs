@@ -128,6 +128,23 @@ public class Launcher : MonoBehaviour
 		SendMessage2Loading(100, tips);
 	}
 	
+	/// <summary>
+	/// Receives the loading progress and shows it. Once the assets are set up (90) the UI root
+	/// joins the scene, before the Game object starts; at 100 the login window opens.
+	/// </summary>
+	void CallDllMessage (JsonData jo)
+	{
+		Debug.Log ("loading " + jo[PROCESS] + "% " + jo[PROCESS_INFO]);
+		if (WindowManager.instance == null && (int)jo[PROCESS] >= 90) {
+			(Instantiate (AssetsData.GetUIPrefab ("UIRoot2D")) as GameObject).SetActive (true);
+			WindowManager.instance.Init ();
+			SoundManager.instance.Init ();
+		}
+		if ((int)jo[PROCESS] == 100) {
+			CreatGame ();
+		}
+	}
+
 	public void CreatGame ()
 	{
 		WindowManager.instance.CreatWindow(WindowType.login,0.1F);

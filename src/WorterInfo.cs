@@ -1,5 +1,5 @@
 /// <summary>
-/// 一块水域: 左下角的点和宽高
+/// 一块水域: 起点 (x, y 最小的格子) 和宽高
 /// </summary>
 public class WorterInfo
 {

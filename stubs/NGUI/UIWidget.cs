@@ -7,7 +7,7 @@ public abstract class UIWidget : MonoBehaviour
 
     public Color color = Color.white;
     public Pivot pivot = Pivot.Center;
-    public int depth;
+    public int depth { get; set; }
 
     public float alpha
     {

@@ -50,11 +50,12 @@ namespace UnityEngine
         static void Answer(string method, string value) { pending.Add(new KeyValuePair<string, string>(method, value)); }
 
         // Called by the frame loop: the device's messages reach the game at the start of a frame.
-        internal static void Deliver()
+        internal static void Deliver(bool send = true)
         {
             if (pending.Count == 0) return;
             KeyValuePair<string, string>[] now = pending.ToArray();
             pending.Clear();
+            if (!send) return;
             foreach (KeyValuePair<string, string> m in now)
             {
                 if (receiverName != null)

@@ -38,7 +38,10 @@ namespace UnityEngine
 
     public class Animation : Behaviour, IEnumerable
     {
-        [System.NonSerialized] List<AnimationState> states = new List<AnimationState>();
+        // The clips are what a copy keeps; the play states are made from them on first use.
+        List<string> clipNames = new List<string>();
+        List<AnimationClip> clips = new List<AnimationClip>();
+        [System.NonSerialized] List<AnimationState> states;
         public AnimationClip clip { get; set; }
         WrapMode m_WrapMode;
         // As in the engine, setting the animation's wrap mode sets every state's too.
@@ -46,16 +49,24 @@ namespace UnityEngine
 
         List<AnimationState> States()
         {
-            if (states == null) states = new List<AnimationState>();
-            if (clip != null && !states.Exists(s => s.clip == clip)) states.Add(new AnimationState(clip, clip.name) { wrapMode = wrapMode });
+            if (states == null)
+            {
+                states = new List<AnimationState>();
+                for (int i = 0; i < clips.Count; i++) states.Add(new AnimationState(clips[i], clipNames[i]) { wrapMode = m_WrapMode });
+            }
+            if (clip != null && !states.Exists(s => s.clip == clip)) states.Add(new AnimationState(clip, clip.name) { wrapMode = m_WrapMode });
             return states;
         }
 
         public AnimationState this[string name] { get { return States().Find(s => s.name == name); } }
         public void AddClip(AnimationClip clip, string newName)
         {
+            int i = clipNames.IndexOf(newName);
+            if (i >= 0) { clipNames.RemoveAt(i); clips.RemoveAt(i); }
+            clipNames.Add(newName);
+            clips.Add(clip);
             States().RemoveAll(s => s.name == newName);
-            States().Add(new AnimationState(clip, newName) { wrapMode = wrapMode });
+            States().Add(new AnimationState(clip, newName) { wrapMode = m_WrapMode });
         }
         public AnimationClip GetClip(string name) { AnimationState s = this[name]; return s == null ? null : s.clip; }
 

@@ -31,7 +31,6 @@ namespace UnityEngine
             props.Clear();
             foreach (KeyValuePair<string, object> kv in m.props) props[kv.Key] = kv.Value;
         }
-        internal Material Copy() { Material m = new Material(this); return m; }
     }
 
     public class Texture : Object

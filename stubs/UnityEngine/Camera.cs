@@ -18,7 +18,7 @@ namespace UnityEngine
         {
             get
             {
-                foreach (Camera c in Active()) if (c.gameObject.CompareTag("MainCamera")) return c;
+                foreach (Camera c in Active()) if (c.gameObject.tag == "MainCamera") return c;
                 return null;
             }
         }

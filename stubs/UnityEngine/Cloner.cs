@@ -22,7 +22,7 @@ namespace UnityEngine
             if (srcGo == null && original is Component) srcGo = ((Component)original).gameObject;
             if (srcGo == null)
             {
-                Object copy = original.CloneShallow();
+                Object copy = original is Material ? new Material((Material)original) : original.CloneShallow();
                 copy.name = original.name + "(Clone)";
                 return copy;
             }
@@ -82,6 +82,7 @@ namespace UnityEngine
         static bool Skip(Type ft)
         {
             if (typeof(Delegate).IsAssignableFrom(ft)) return true;
+            if (typeof(Object).IsAssignableFrom(ft)) return false;
             if (ft == typeof(string) || ft.IsArray || !typeof(IEnumerable).IsAssignableFrom(ft)) return false;
             return !(ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>));
         }

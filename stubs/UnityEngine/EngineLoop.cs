@@ -2,13 +2,14 @@
 //
 // Host API (what the engine player does):
 //   EngineLoop.RunFrame(float deltaSeconds)   runs one frame: Time advances by deltaSeconds (time and deltaTime scaled by
-//                                              Time.timeScale, realtimeSinceStartup/unscaledTime not), then FixedUpdate and
-//                                              WaitForFixedUpdate, Start for new behaviours, Update,
+//                                              Time.timeScale, realtimeSinceStartup/unscaledTime not), then the SDK's answers,
+//                                              WaitForFixedUpdate, trigger contacts, Start for new behaviours, Update,
 //                                              coroutines (null, WaitForSeconds, WWW, finished nested routines), LateUpdate,
 //                                              WaitForEndOfFrame, then the frame's Destroy calls; Input's one-frame events clear.
 //   Input.SetMousePosition(Vector3), Input.PressMouseButton(b)/ReleaseMouseButton(b), Input.PressKey(KeyCode)/ReleaseKey(KeyCode),
 //   Input.SetTouches(params Touch[]), Input.SetAxis(name, value): input seen by the next frame(s); a press or release shows as
 //                                              GetXxxDown/GetXxxUp during the next RunFrame only.
+//   EngineLoop.Reset(): a fresh start for the next test in the same process (objects, coroutines, Time, Input).
 //   EngineLoop.MakePrefab(GameObject root): the asset loader's templates; out of the scene, Instantiate gives live copies.
 //   EngineLoop.SetApplicationPaused(bool): the app goes to the background or comes back (OnApplicationPause).
 //   Screen.SetResolution(width, height, fullscreen): screen size (default 960x640).
@@ -38,7 +39,6 @@ namespace UnityEngine
         {
             Time.BeginFrame(deltaSeconds);
             AndroidJavaObject.Deliver();
-            ForEachBehaviour(mb => { if (mb.started) CallMessage(mb, "FixedUpdate"); });
             Resume(Wait.FixedUpdate);
             Physics.Step();
             ForEachBehaviour(RunStart);
@@ -49,6 +49,20 @@ namespace UnityEngine
             ProcessDestroys();
             if (Application.levelToLoad >= 0) LoadLevel();
             Input.EndFrame();
+        }
+
+        // Host side (tests): a fresh start in the same process; every object, prefab and coroutine goes, Time, Input
+        // and the SDK's pending answers start over. The game's own static fields are the host's to reset.
+        public static void Reset()
+        {
+            foreach (GameObject go in objects.ToArray()) if (go.transform.parent == null) DestroyNow(go);
+            objects.Clear();
+            coroutines.Clear();
+            pendingDestroy.Clear();
+            Application.levelToLoad = -1;
+            Time.Reset();
+            Input.Reset();
+            AndroidJavaObject.Deliver(false);
         }
 
         // Host side: the device sends the app to the background (true) or brings it back (false).

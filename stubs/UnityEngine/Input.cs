@@ -41,6 +41,13 @@ namespace UnityEngine
         public static void SetTouches(params Touch[] current) { touches = current ?? new Touch[0]; }
         public static void SetAxis(string axisName, float value) { axes[axisName] = value; }
 
+        internal static void Reset()
+        {
+            buttonsHeld.Clear(); keysHeld.Clear(); axes.Clear(); touches = new Touch[0];
+            mouse = lastFrameMouse = Vector3.zero;
+            EndFrame();
+        }
+
         internal static void EndFrame()
         {
             buttonsDown.Clear(); buttonsUp.Clear(); keysDown.Clear(); keysUp.Clear();

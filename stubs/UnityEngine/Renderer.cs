@@ -26,7 +26,7 @@ namespace UnityEngine
             if (instanced) return;
             instanced = true;
             for (int i = 0; i < shared.Length; i++)
-                if (shared[i] != null) { Material m = shared[i].Copy(); m.name = shared[i].name + " (Instance)"; shared[i] = m; }
+                if (shared[i] != null) { Material m = new Material(shared[i]); m.name = shared[i].name + " (Instance)"; shared[i] = m; }
         }
     }
 

@@ -12,6 +12,8 @@ namespace UnityEngine
         public static int frameCount { get; private set; }
         public static float timeScale { get { return m_TimeScale; } set { m_TimeScale = value < 0f ? 0f : value; } }
 
+        internal static void Reset() { time = deltaTime = unscaledTime = unscaledDeltaTime = 0f; frameCount = 0; m_TimeScale = 1f; }
+
         internal static void BeginFrame(float dt)
         {
             if (dt < 0f) dt = 0f;
