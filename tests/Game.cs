@@ -31,13 +31,13 @@ public static class Game
         RunUntil(() => Window(WindowType.login) != null, 60);
     }
 
-    /// <summary>Runs frames of 1/30 s of game time, letting real time pass for network answers.</summary>
+    /// <summary>Runs frames of 1/30 s of game time; the clock stops while a request is in flight.</summary>
     public static void Run(double seconds)
     {
         for (double t = 0; t < seconds; t += Player.FRAME)
         {
             EngineLoop.RunFrame(Player.FRAME);
-            Thread.Sleep(1);
+            for (int wait = 0; WWW.pending > 0 && wait < 10000; wait++) Thread.Sleep(1);
         }
     }
 

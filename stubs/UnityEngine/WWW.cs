@@ -18,9 +18,13 @@ namespace UnityEngine
 
         public string url { get; private set; }
 
+        // Host side: how many requests are still in flight (a stepped clock can wait for them).
+        public static int pending;
+
         public WWW(string url)
         {
             this.url = url;
+            Interlocked.Increment(ref pending);
             Thread t = new Thread(Fetch) { IsBackground = true, Name = "WWW" };
             t.Start();
         }
@@ -54,7 +58,7 @@ namespace UnityEngine
                 m_Error = r != null ? (int)r.StatusCode + " " + r.StatusDescription : e.Message;
             }
             catch (Exception e) { m_Error = e.Message; }
-            finally { done = true; }
+            finally { done = true; Interlocked.Decrement(ref pending); }
         }
 
         public bool isDone { get { return done; } }
