@@ -24,8 +24,8 @@ using UnityEngine;
 /// tag ("#MainCamera"), "p=x,y,z" and "r=x,y,z" for the local position and rotation, "c=x,y,z"
 /// for a BoxCollider of that size ("t=x,y,z" for a trigger), "~EnumName" for an Animation with
 /// one clip per member of that enum (lower case, as the goods play them), or "xN" for a renderer
-/// with N materials (one named like the object, or name_1 .. name_N). Every goods object has a
-/// renderer (x1 unless told otherwise).
+/// with N materials (one named like the object, or name_1 .. name_N), or "off" for an object that
+/// the prefab holds inactive. Every goods object has a renderer (x1 unless told otherwise).
 /// </summary>
 public class AssetsLoader : MonoBehaviour
 {
@@ -303,6 +303,10 @@ public class AssetsLoader : MonoBehaviour
                 if (extra.StartsWith("#"))
                 {
                     o.tag = extra.Substring(1);
+                }
+                else if (extra == "off")
+                {
+                    o.SetActive(false);
                 }
                 else if (extra.StartsWith("~"))
                 {

@@ -170,7 +170,7 @@ public class DataBaseManager
 
     #region 调用接口
     /// <summary>
-    /// 打开本地库. guid 为空时读出库里保存的玩家 (没有就把当前玩家存进去);
+    /// 打开本地库. guid 为空时读出库里保存的玩家 (没有就给当前玩家一个新的 GUID 存进去);
     /// guid 不为空时本地库换成这个账号, 用内存里的玩家数据重建.
     /// </summary>
     public void Join(string guid)
@@ -187,10 +187,7 @@ public class DataBaseManager
             LoadPlayer(users[0]);
             return;
         }
-        if (!StringUtil.isEmpty(guid))
-        {
-            DataManager.playerData.userInfo.GUID = guid;
-        }
+        DataManager.playerData.userInfo.GUID = StringUtil.isEmpty(guid) ? MagicTool.NewUserGUID() : guid;
         SavePlayer();
     }
 

@@ -184,7 +184,7 @@ public class MagicTool
 
     public static void ExistGame()
     {
-        Application.Quit();
+        SDKServices.instance.SDKExitGame();
     }
     #endregion
 }

@@ -526,7 +526,7 @@ public class UIEvent : MonoBehaviour
             }
             else
             {
-				GameLogic.instance.dataManager.UpdataPlayerGoods((GoodsType)props[i].type, props[i].count);
+				GameLogic.instance.dataManager.UpdataPlayerGoods((GoodsType)props[i].type, props[i].count, false);
                 if(DataManager.playerData.petType==GoodsType.NONE && PropTool.getGoodSameType(props[i].type)==7)
                 {
                     GameLogic.instance.dataManager.UpdatePlayerEquipment((GoodsType)props[i].type);

@@ -1,6 +1,7 @@
 // Part of the engine stand-in (UnityEngine): colliders, rays and Physics.Raycast against box colliders, and trigger contacts.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -121,8 +122,7 @@ namespace UnityEngine
                 RaycastHit h = new RaycastHit();
                 if (c.RayHit(ray, distance, ref h)) hits.Add(h);
             }
-            hits.Sort((a, b) => a.distance.CompareTo(b.distance));
-            return hits.ToArray();
+            return hits.OrderBy(h => h.distance).ToArray();
         }
 
         // ---- trigger contacts, run once a frame by the loop
