@@ -50,15 +50,15 @@ public class LevelManager
 		{
 		
 		case SceneType.PASTORALISM:
-			SoundManager.PlayLoopSound(AudioType.开心锤子乡村田园,1f);
+			SoundManager.PlayLoopSound(AudioType.开心锤子乡村田园,1f,0,0,true);
 			break ;
 			
 		case SceneType.DUNGEON:
-			SoundManager.PlayLoopSound(AudioType.开心锤子幽暗地牢,1f);
+			SoundManager.PlayLoopSound(AudioType.开心锤子幽暗地牢,1f,0,0,true);
 			break ;
 			
 		case SceneType.DESERT:
-			SoundManager.PlayLoopSound(AudioType.开心锤子荒凉沙漠,1f);
+			SoundManager.PlayLoopSound(AudioType.开心锤子荒凉沙漠,1f,0,0,true);
 			break ;
 		}
 	}

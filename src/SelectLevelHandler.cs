@@ -384,6 +384,7 @@ public class SelectLevelHandler : UIHandler
                     {
                         var message = new JsonData();
                         message["type"] = 0;
+                        message["scene"] = senceType;
                         HMessage.BroadcastMessage("unlock_scene", message);
                         // Child index is senceType + 1 because child 0 is the leading spacer.
                         var item = sence.transform.GetChild(0).GetChild(senceType + 1);

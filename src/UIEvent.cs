@@ -181,7 +181,7 @@ public class UIEvent : MonoBehaviour
         DataManager.playerData.settingModel.music = bl;
         if (bl)
         {
-            SoundManager.PlayLoopSound(AudioType._开心锤子主界面, 1);
+            SoundManager.PlayLoopSound(AudioType._开心锤子主界面, 1, 0, 0, true);
         }
         else
         {
@@ -382,7 +382,7 @@ public class UIEvent : MonoBehaviour
     void UnLockScene(JsonData parameters)
     {
         int unlockType = int.Parse(parameters["type"].ToString());
-        int scene = (int)DataManager.playerData.sceneType+1;
+        int scene = parameters.ContainsKey("scene") ? int.Parse(parameters["scene"].ToString()) : (int)DataManager.playerData.sceneType+1;
         switch((UnlockSceneType)unlockType)
         {
             case UnlockSceneType.STAR:

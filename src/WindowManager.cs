@@ -54,6 +54,20 @@ public class WindowManager : MonoBehaviour
 		}
 
 		/// <summary>
+		/// The once-a-second tick that the energy countdowns (UITool.eventOnSecond) listen for; they
+		/// need the scene list window, which registers them.
+		/// </summary>
+		private System.Collections.IEnumerator Start ()
+		{
+				while (true) {
+						yield return new WaitForSeconds (1f);
+						if (currentWindows != null && currentWindows.ContainsKey (WindowType.sceneLevel)) {
+								HMessage.BroadcastMessage (EventMessage.UPDATE_EVERY_SECOND, null);
+						}
+				}
+		}
+
+		/// <summary>
 		/// Must run before any window call, since it rebuilds both dictionaries. Two templates with
 		/// the same window type make Add throw, and the Loading object is never registered.
 		/// </summary>

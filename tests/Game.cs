@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using UnityEngine;
 
@@ -25,10 +26,22 @@ public static class Game
     public static void Start(int port = 1, string data = null)
     {
         EngineLoop.Reset();
+        ResetStatics();
         data = data ?? Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
         PlayerPrefs.filePath = Path.Combine(data, "PlayerPrefs.txt");
         Player.Start(Path.Combine(Root, "Assets"), data, "127.0.0.1:" + port);
         RunUntil(() => Window(WindowType.login) != null, 60);
+    }
+
+    /// <summary>Puts the game's static fields back as a new process has them.</summary>
+    static void ResetStatics()
+    {
+        Type[] types = typeof(Launcher).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters).ToArray();
+        foreach (Type type in types)
+            foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                if (!f.IsLiteral) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+        foreach (Type type in types)
+            if (type.TypeInitializer != null) type.TypeInitializer.Invoke(null, null);
     }
 
     /// <summary>Runs frames of 1/30 s of game time; the clock stops while a request is in flight.</summary>

@@ -7,9 +7,10 @@ public class ShopTests
     const int BOMB = 1, SANDGLASS = 4, BOMB_PACKAGE = 13;
 
     /// <summary>A new guest player, through the intro and the hero choice, with the shop open.</summary>
-    static ShopHandler OpenShop(int silver = 0, int gold = 0)
+    static ShopHandler OpenShop(int silver = 0, int gold = 0, int port = 1)
     {
-        Game.Start();
+        ServerManager.isNet = true;
+        Game.Start(port);
         Game.Click("guestBtn", 3);
         Game.Click("jumpBtn", 3);
         Game.Click("makegirlbuttongameObject", 5);
@@ -50,7 +51,7 @@ public class ShopTests
     [Fact]
     public void BuyPropAndPackageWithCoins()
     {
-        OpenShop(1000, 100);
+        ShopHandler shop = OpenShop(1000, 100);
         ClickProp(BOMB);
         Game.Click("ShopBuy(Clone)/addProp");
         Game.Click("ShopBuy(Clone)/addProp");
@@ -58,6 +59,7 @@ public class ShopTests
         Game.Click("ShopBuy(Clone)/BuyBtn/btnBg", 3);
 
         Assert.Equal(700, DataManager.playerData.silverCoinCount);
+        Assert.Equal("700", shop.sliverCoinNum.text);
         Assert.Equal(3, Count(4000));
         Assert.Equal(3, DataManagerTool.GetCurrentDayGoodsBuyTimes(BOMB));
         Assert.Null(Game.Window(WindowType.buyProp));
@@ -66,10 +68,15 @@ public class ShopTests
         Game.Click("ShopPackageBuy(Clone)/Btn/btnBuyBg", 3);
 
         Assert.Equal(80, DataManager.playerData.goldCoinCount);
+        Assert.Equal("80", shop.happyCoinNum.text);
         Assert.Equal(6, Count(4000));
         Assert.Equal(3, Count(4006));
         Assert.Equal(1, DataManagerTool.GetCurrentDayGoodsBuyTimes(BOMB_PACKAGE));
         Assert.Equal(3, DataManagerTool.GetCurrentDayGoodsBuyTimes(BOMB));
+
+        Game.Click("Shop(Clone)/TopBackground/Node0", 5);
+        Assert.Null(Game.Window(WindowType.shop));
+        Assert.NotNull(Game.Window(WindowType.sceneLevel));
     }
 
     [Fact]
@@ -79,10 +86,7 @@ public class ShopTests
         // Yesterday's five bombs leave today's limit whole.
         long yesterday = MagicTool.GetCurrentTime(false) - 24L * 3600 * 1000;
         GameLogic.instance.dataManager.InsertOperation("3", yesterday + "," + BOMB + ",5");
-        ClickProp(BOMB);
-        for (int i = 0; i < 6; i++) Game.Click("ShopBuy(Clone)/addProp", 0.1);
-        Assert.Equal("5", Player.Find("ShopBuy(Clone)/backgroupImg").GetComponent<UILabel>().text);
-        Game.Click("ShopBuy(Clone)/BuyBtn/btnBg", 3);
+        BuyFiveBombs();
         Assert.Equal(5, Count(4000));
         Assert.Equal(1500, DataManager.playerData.silverCoinCount);
 
@@ -125,6 +129,14 @@ public class ShopTests
         Assert.Equal(9, DataManager.playerData.goldCoinCount);
     }
 
+    static void BuyFiveBombs()
+    {
+        ClickProp(BOMB);
+        for (int i = 0; i < 6; i++) Game.Click("ShopBuy(Clone)/addProp", 0.1);
+        Assert.Equal("5", Player.Find("ShopBuy(Clone)/backgroupImg").GetComponent<UILabel>().text);
+        Game.Click("ShopBuy(Clone)/BuyBtn/btnBg", 3);
+    }
+
     static void Recharge()
     {
         Game.Click("GOLD/gold/RechargeItem(Clone)/BuyBtn/space_btnBg");
@@ -154,5 +166,27 @@ public class ShopTests
         Assert.Equal(65, DataManager.playerData.goldCoinCount);
         Assert.NotNull(Game.Window(WindowType.TORVORIXRechargeOver));
         Assert.Contains(DataManager.instance.GetOperation(), o => o.type == 8);
+    }
+
+    [Fact]
+    public void TodaysBuysStillCountAfterTheSyncThatFollowsAPaidRecharge()
+    {
+        int port;
+        using (System.Diagnostics.Process server = Game.StartServer(out port))
+        {
+            try
+            {
+                OpenShop(500, 0, port);
+                Assert.True(ServerManager.isNet);
+                BuyFiveBombs();
+                AndroidJavaObject.paySucceeds = true;
+                Recharge();
+                Game.RunUntil(() => DataManagerTool.GetChangeOperation().Length == 0, 10);
+            }
+            finally { AndroidJavaObject.paySucceeds = false; server.Kill(); }
+        }
+        Assert.Equal(5, DataManagerTool.GetCurrentDayGoodsBuyTimes(BOMB));
+        ClickProp(BOMB);
+        Assert.Equal("0", Player.Find("ShopBuy(Clone)/backgroupImg").GetComponent<UILabel>().text);
     }
 }

@@ -220,6 +220,7 @@ class GameServer
 				return d;
 			case 1005:
 				p = Session(req);
+				p.EnergyToNow(now);
 				note = "user " + p.userId + (p.HasData ? " data synced at " + p.dataSyncTime : " has no data");
 				return p.UserData();
 			case 1003:
@@ -228,6 +229,7 @@ class GameServer
 				if (p.HasData && clientSyncTime < p.dataSyncTime && Json.Long(req, "is_force", 0) != 1)
 					throw new ServerError(DATA_CHANGED_ELSEWHERE, "user " + p.userId + " synced at " + p.dataSyncTime + " elsewhere, client has " + clientSyncTime);
 				p.Apply(req, false, now);
+				p.EnergyToNow(now);
 				d["data_sync_time"] = p.dataSyncTime;
 				d["current_energy"] = p.Energy("current_energy", null);
 				d["current_energy_time"] = p.Energy("current_energy_time", null);
@@ -259,21 +261,23 @@ class GameServer
 					p.MergeCheckpoints(levels, true);
 					guest.ClearData();
 				}
+				p.EnergyToNow(now);
 				note = "user " + p.userId + (all ? " takes the local data" : " merges levels") + (guestId != -1 ? " of guest " + guestId : "");
 				return p.UserData();
 			case 1007:
-				// HandlerChangeEnergy sends no session fields: the client's values come back as they are,
+				// HandlerChangeEnergy sends no session fields: the client's energy comes back counted to now,
 				// kept on the player when the session is named.
 				p = Json.Has(req, "authorization_code") ? Session(req) : null;
+				long energy = Player.EnergyAt(Json.Long(req, "current_energy", 0), Json.Long(req, "current_energy_time", 0), now);
 				if (p != null)
 				{
-					p.profile["current_energy"] = Json.Long(req, "current_energy", 0);
-					p.profile["current_energy_time"] = Json.Long(req, "current_energy_time", 0);
+					p.profile["current_energy"] = energy;
+					p.profile["current_energy_time"] = now;
 					if (p.HasData) p.dataSyncTime = now;
 				}
 				d["data_sync_time"] = p != null && p.HasData ? p.dataSyncTime : Json.Long(req, "data_sync_time", -1);
-				d["current_energy"] = Json.Long(req, "current_energy", 0);
-				d["current_energy_time"] = Json.Long(req, "current_energy_time", 0);
+				d["current_energy"] = energy;
+				d["current_energy_time"] = now;
 				note = "energy " + d["current_energy"] + (p != null ? " for user " + p.userId : "");
 				return d;
 			case 1001:

@@ -100,6 +100,23 @@ class Player
 		}
 	}
 
+	// Energy as EnergySystem counts it: one point per 360000 ms up to 30 points; a store above that does not recover.
+	const long ONE_POWER = 360000L, MAX_POWER = 30 * ONE_POWER;
+
+	/// <summary>The energy at now from the energy kept at a time; replies carry it with now as its time,
+	/// the clock the client counts on from its first sync.</summary>
+	public static long EnergyAt(long energy, long time, long now)
+	{
+		return energy >= MAX_POWER || time <= 0 ? energy : Math.Min(MAX_POWER, energy + Math.Max(0, now - time));
+	}
+
+	public void EnergyToNow(long now)
+	{
+		if (!profile.ContainsKey("current_energy")) return;
+		profile["current_energy"] = EnergyAt(Energy("current_energy", null), Energy("current_energy_time", null), now);
+		profile["current_energy_time"] = now;
+	}
+
 	public long Energy(string key, JsonData req)
 	{
 		return Json.Has(req, key) ? Json.Long(req, key, 0) : (profile.ContainsKey(key) ? Json.Long(profile[key]) : 0);

@@ -11,7 +11,7 @@ namespace UnityEngine
         public static string persistentDataPath { get; set; } = Path.Combine(baseDir, "Persistent");
         public static string streamingAssetsPath { get; set; } = Path.Combine(baseDir, "StreamingAssets");
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static bool isQuitting { get; private set; }
+        public static bool isQuitting { get; internal set; }
 
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
         public static event LogCallback logMessageReceived;

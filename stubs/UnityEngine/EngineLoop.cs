@@ -9,7 +9,8 @@
 //   Input.SetMousePosition(Vector3), Input.PressMouseButton(b)/ReleaseMouseButton(b), Input.PressKey(KeyCode)/ReleaseKey(KeyCode),
 //   Input.SetTouches(params Touch[]), Input.SetAxis(name, value): input seen by the next frame(s); a press or release shows as
 //                                              GetXxxDown/GetXxxUp during the next RunFrame only.
-//   EngineLoop.Reset(): a fresh start for the next test in the same process (objects, coroutines, Time, Input).
+//   EngineLoop.Reset(): a fresh start for the next test in the same process (objects, coroutines, Time, Input, trigger
+//                                              contacts); settings the host made (paths, SDK flags, reachability) stay.
 //   EngineLoop.MakePrefab(GameObject root): the asset loader's templates; out of the scene, Instantiate gives live copies.
 //   EngineLoop.SetApplicationPaused(bool): the app goes to the background or comes back (OnApplicationPause).
 //   Screen.SetResolution(width, height, fullscreen): screen size (default 960x640).
@@ -60,9 +61,11 @@ namespace UnityEngine
             coroutines.Clear();
             pendingDestroy.Clear();
             Application.levelToLoad = -1;
+            Application.isQuitting = false;
             Time.Reset();
             Input.Reset();
             AndroidJavaObject.Deliver(false);
+            Physics.Reset();
         }
 
         // Host side: the device sends the app to the background (true) or brings it back (false).

@@ -128,6 +128,8 @@ namespace UnityEngine
         // ---- trigger contacts, run once a frame by the loop
         static readonly HashSet<KeyValuePair<Collider, Collider>> touching = new HashSet<KeyValuePair<Collider, Collider>>();
 
+        internal static void Reset() { touching.Clear(); }
+
         internal static void Step()
         {
             List<Collider> live = new List<Collider>();
