@@ -28,7 +28,7 @@ public class LoginHandler : UIHandler
         HMessage.AddListenMessage("platform_login_done", platformLoginDone);// 游客账号登录账号数据并获得登录账号信息
         HMessage.AddListenMessage("notify_combin_guester_data", bindAccount); // 用游客账号登录有账号，弹出框提示用户是否绑定账号
 
-        SoundManager.PlayLoopSound(AudioType._开心锤子主界面, 1.0f);
+        SoundManager.PlayLoopSound(AudioType._开心锤子主界面, 1.0f, 0, 0, true);
         refreshIcon();
     }
 

@@ -175,10 +175,11 @@ public class MagicTool
     }
 
     /// <summary>
-    /// 重新开始游戏: 重新载入第一个场景 (Launcher 从头启动)
+    /// 重新开始游戏: 重新载入第一个场景 (Launcher 从头启动), 旧场景的窗口留下的消息监听一起清掉
     /// </summary>
     public static void ReStartGame()
     {
+        HMessage.Clear();
         Application.LoadLevel(0);
     }
 

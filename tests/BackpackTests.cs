@@ -14,8 +14,6 @@ public class BackpackTests
     /// <summary>A new player from the start to the scene list: guest login offline, skip the intro, choose the hero.</summary>
     static void ToSceneList(string data = null)
     {
-        System.IO.StreamWriter w = new System.IO.StreamWriter("/tmp/pack/log-" + Guid.NewGuid().ToString("N") + ".txt") { AutoFlush = true };
-        Console.SetError(w); Console.SetOut(w);
         Game.Start(data: data);
         Game.Click("guestBtn", 3);
         Game.Click("jumpBtn", 3);
@@ -243,10 +241,13 @@ public class BackpackTests
         Assert.Equal(4400, buy.propItem.info.type);
         Assert.Equal("5", buy.buyNum.text);
         buy.close();
+        Game.Click("EquipCompose(Clone)/btnClose");
 
+        // With enough pieces and coins, a player who never composed is taken to the clothes tab.
         Give(new PropInfo(4400, 5));
-        Game.Click("equipClothesBtnsPanel_Cell_1/btn");
-        Game.Click("equipClothesBtnsPanel_Cell_2/btn");
+        Game.Click("ComposeBtnOFContainer", 3);
+        window = Game.Window(WindowType.compose);
+        Assert.Equal(EquipComposeHandler.CLOTHES_COMPOSE, window.GetComponent<EquipComposeHandler>().getCurrentIndex());
         Act(Item(window, "attribute_content_title2_grid", 4400));
         Game.Click("makesurebtn/btn", 5);
         Assert.Equal(0, Count(4400));

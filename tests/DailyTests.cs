@@ -9,19 +9,11 @@ using Xunit;
 /// <summary>Daily sign-in, rank, settings and the back key, help and rules, from the start.</summary>
 public class DailyTests
 {
-    /// <summary>Starts as a new process does: no message listeners yet and the network state online.</summary>
-    static void Start(int port, string data)
-    {
-        HMessage.Clear();
-        ServerManager.isNet = true;
-        Game.Start(port, data);
-    }
-
     /// <summary>A new player from the start to the scene list: guest login, skip the intro, choose the hero.</summary>
     static string NewPlayer(int port)
     {
         string data = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
-        Start(port, data);
+        Game.Start(port, data);
         Game.Click("guestBtn", 3);
         Game.Click("jumpBtn", 3);
         Game.Click("makegirlbuttongameObject", 5);
@@ -51,7 +43,7 @@ public class DailyTests
 
     static void Restart(string data, int port = 1)
     {
-        Start(port, data);
+        Game.Start(port, data);
         Game.Click("guestBtn", 1);
         Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 30);
     }
@@ -231,6 +223,9 @@ public class DailyTests
                 Assert.Equal(first, Text("Rank(Clone)/detail/petPanel_backBoxBox_starNumWord"));
                 Back();
                 Assert.Null(Game.Window(WindowType.rank));
+                // Opened again, the list comes from what was taken before.
+                Game.Click("ButtonsOfContainerPanel/RankingBtn", 3);
+                Assert.Equal(2, Game.Window(WindowType.rank).GetComponentsInChildren<RankItemHandler>().Length);
             }
             finally { SystemInfo.deviceUniqueIdentifier = device; server.Kill(); }
         }
@@ -287,7 +282,7 @@ public class DailyTests
     }
 
     [Fact]
-    public void BackKeyClosesTheTopWindowThenExitsThroughTheSdk()
+    public void BackKeyClosesTheTopWindowThenExits()
     {
         ReturningPlayer();
         Game.Click("ButtonsOfContainerPanel/HelpBtn", 1);

@@ -20,15 +20,6 @@ public class LoginTests
         return data;
     }
 
-    /// <summary>Starts as a new process does: the message listeners and the network state are static, and a new
-    /// process has no listeners and begins online.</summary>
-    static void Start(int port = 1, string data = null)
-    {
-        HMessage.Clear();
-        ServerManager.isNet = true;
-        Game.Start(port, data);
-    }
-
     static void GuestLogin()
     {
         Game.Click("guestBtn");
@@ -58,7 +49,7 @@ public class LoginTests
     public void OfflineGuestLoginMakesLocalPlayerAndOpensIntroMovie()
     {
         string data = NewData();
-        Start(1, data);
+        Game.Start(1, data);
         GuestLogin();
         Assert.NotNull(Game.Window(WindowType.introMovie));
         Assert.Null(Game.Window(WindowType.login));
@@ -71,7 +62,7 @@ public class LoginTests
     public void ChosenGirlIsShownSavedAndLeadsToSceneList()
     {
         string data = NewData();
-        Start(1, data);
+        Game.Start(1, data);
         GuestLogin();
         Game.Click("jumpBtn", 2);
         Game.Click("role8002/BackGroud");
@@ -87,7 +78,7 @@ public class LoginTests
         Assert.Equal(name, DataManager.playerData.userInfo.nickName);
 
         // A second start reads the player from the store, and its login skips the movie and the choice.
-        Start(1, data);
+        Game.Start(1, data);
         Assert.Equal(GoodsType.ROLE_GIRL, DataManager.playerData.mainRoleType);
         Assert.Equal(name, DataManager.playerData.userInfo.nickName);
         GuestLogin();
@@ -98,7 +89,7 @@ public class LoginTests
     [Fact]
     public void HeroNameWithKeywordIsRefusedAndTypedNameIsSaved()
     {
-        Start();
+        Game.Start();
         GuestLogin();
         Game.Click("jumpBtn", 2);
         TypeName("GM");
@@ -123,7 +114,7 @@ public class LoginTests
             try
             {
                 string data = NewData();
-                Start(port, data);
+                Game.Start(port, data);
                 GuestLogin();
                 Assert.NotNull(Game.Window(WindowType.introMovie));
                 Assert.True(ServerManager.instance.handlerLoginSafeCode.rightDone);
@@ -134,7 +125,7 @@ public class LoginTests
                 Assert.True(DataManager.playerData.utcTime > 0);
                 long userId = ServerManager.instance.handlerLogin.userId;
                 // The store keeps the server's user id.
-                Start(1, data);
+                Game.Start(1, data);
                 Assert.Equal(userId, DataManager.playerData.userInfo.gameId);
             }
             finally { server.Kill(); }
@@ -150,16 +141,16 @@ public class LoginTests
             try
             {
                 string first = NewData();
-                Start(port, first);
+                Game.Start(port, first);
                 GuestLogin();
                 string name = ChooseHero("role8002");
                 // The next login syncs the chosen hero.
-                Start(port, first);
+                Game.Start(port, first);
                 GuestLogin();
                 string guid = DataManager.playerData.userInfo.GUID;
 
                 // The same device with an empty store.
-                Start(port, NewData());
+                Game.Start(port, NewData());
                 Assert.Equal(GoodsType.NONE, DataManager.playerData.mainRoleType);
                 GuestLogin();
                 Assert.NotNull(Game.Window(WindowType.sceneLevel));
@@ -181,15 +172,15 @@ public class LoginTests
             try
             {
                 string data = NewData(), stale = NewData();
-                Start(port, data);
+                Game.Start(port, data);
                 GuestLogin();
                 Directory.CreateDirectory(stale);
                 File.Copy(Path.Combine(data, "localdata.db"), Path.Combine(stale, "localdata.db"));
                 // A later login from the first store moves the server's data on.
-                Start(port, data);
+                Game.Start(port, data);
                 GuestLogin();
 
-                Start(port, stale);
+                Game.Start(port, stale);
                 GuestLogin();
                 Assert.NotNull(Game.Window(WindowType.warning));
                 Assert.NotNull(Game.Window(WindowType.login));
@@ -213,32 +204,28 @@ public class LoginTests
     public void PlatformLoginFailureFallsBackToGuestUnlessOfflineAfterAccount()
     {
         int port;
-        try
+        using (Process server = Game.StartServer(out port))
         {
-            using (Process server = Game.StartServer(out port))
+            try
             {
-                try
-                {
-                    // Online, the SDK stand-in answers the login with a failure and the game falls back to guest.
-                    Start(port, PlatformData(Platform.XIAOMI));
-                    LoginLogic.SetLastLoginIsGuest(false);
-                    Game.Click("accountBtn", 2);
-                    Assert.True(LoginLogic.LastLoginIsGuest());
-                    Assert.NotNull(Game.Window(WindowType.login));
-                    Assert.Null(Game.Window(WindowType.wattingPanel));
-                    Assert.False(ServerManager.instance.handlerLogin.rightDone);
-                }
-                finally { server.Kill(); }
+                // Online, the SDK stand-in answers the login with a failure and the game falls back to guest.
+                Game.Start(port, PlatformData(Platform.XIAOMI));
+                LoginLogic.SetLastLoginIsGuest(false);
+                Game.Click("accountBtn", 2);
+                Assert.True(LoginLogic.LastLoginIsGuest());
+                Assert.NotNull(Game.Window(WindowType.login));
+                Assert.Null(Game.Window(WindowType.wattingPanel));
+                Assert.False(ServerManager.instance.handlerLogin.rightDone);
             }
-
-            // Offline after an account login, the failure counts as a login and local play goes on.
-            Start(1, PlatformData(Platform.XIAOMI));
-            LoginLogic.SetLastLoginIsGuest(false);
-            Game.Click("accountBtn", 2);
-            Game.RunUntil(() => Game.Window(WindowType.introMovie) != null, 10);
-            Assert.False(LoginLogic.LastLoginIsGuest());
+            finally { server.Kill(); }
         }
-        finally { LoginLogic.SetLastLoginIsGuest(true); }
+
+        // Offline after an account login, the failure counts as a login and local play goes on.
+        Game.Start(1, PlatformData(Platform.XIAOMI));
+        LoginLogic.SetLastLoginIsGuest(false);
+        Game.Click("accountBtn", 2);
+        Game.RunUntil(() => Game.Window(WindowType.introMovie) != null, 10);
+        Assert.False(LoginLogic.LastLoginIsGuest());
     }
 
     [Fact]
@@ -251,7 +238,7 @@ public class LoginTests
             {
                 AndroidJavaObject.loginSucceeds = true;
                 string data = PlatformData(Platform.XIAOMI);
-                Start(port, data);
+                Game.Start(port, data);
                 Game.Click("accountBtn");
                 Game.RunUntil(() => Game.Window(WindowType.introMovie) != null, 20);
                 long accountId = ServerManager.instance.handlerLogin.userId;
@@ -264,7 +251,7 @@ public class LoginTests
                 Game.Run(2);
 
                 // The guest played, so the next account login asks before combining.
-                Start(port, data);
+                Game.Start(port, data);
                 Game.Click("accountBtn");
                 Game.RunUntil(() => Game.Window(WindowType.tipsForSyncData) != null, 20);
                 Assert.Equal(LanguageResources.get("BIND_ACCOUNT"), Player.Find("TipsForSyncData(Clone)/descObj").GetComponent<UILabel>().text);
@@ -275,6 +262,29 @@ public class LoginTests
                 Assert.Equal(accountId, DataManager.playerData.userInfo.gameId);
             }
             finally { server.Kill(); AndroidJavaObject.loginSucceeds = false; }
+        }
+    }
+    [Fact]
+    public void LoginAfterRestartFromSceneListGoesThrough()
+    {
+        int port;
+        using (Process server = Game.StartServer(out port))
+        {
+            try
+            {
+                Game.Start(port);
+                GuestLogin();
+                ChooseHero("role8002");
+                Assert.NotNull(Game.Window(WindowType.sceneLevel));
+                // The restart that the update and data recovery tips make: the scene list is gone, and
+                // the sign-in answer of the next login must not reach it.
+                MagicTool.ReStartGame();
+                Game.RunUntil(() => Game.Window(WindowType.login) != null, 60);
+                GuestLogin();
+                Assert.NotNull(Game.Window(WindowType.sceneLevel));
+                Assert.True(ServerManager.instance.handlerSign.rightDone);
+            }
+            finally { server.Kill(); }
         }
     }
 }

@@ -77,19 +77,27 @@ public class PlayTests
     static string Where()
     {
         Role r = GameLogic.instance.roleManager.mRole;
-        return "role " + (r == null ? "null" : r.point.x + "," + r.point.y) + " entrance " + DataManager.mapData.entrance.x + "," + DataManager.mapData.entrance.y + " export " + (DataManager.mapData.export == null ? "null" : DataManager.mapData.export.x + "," + DataManager.mapData.export.y) + " over " + GameLogic.instance.gameOverManager.isGameOver + " hp " + DataManager.playerData.HP + "\n";
+        return "role " + (r == null ? "null" : r.point.x + "," + r.point.y) + " entrance " + (DataManager.mapData.entrance == null ? "null" : DataManager.mapData.entrance.x + "," + DataManager.mapData.entrance.y) + " export " + (DataManager.mapData.export == null ? "null" : DataManager.mapData.export.x + "," + DataManager.mapData.export.y) + " over " + GameLogic.instance.gameOverManager.isGameOver + " hp " + DataManager.playerData.HP + "\n";
     }
 
     [Fact]
     public void Explore()
     {
+        string log = "";
+        Application.logMessageReceived += (t, st, ty) => { if (ty != LogType.Log) log += ty + ": " + t + "\n" + st + "\n"; };
         Returning();
         Enter(1, 1);
-        string log = "";
         Game.Run(5);
         log += Where() + Map();
         int[][] road = { new[]{7,6}, new[]{6,6}, new[]{5,6}, new[]{4,6}, new[]{3,6}, new[]{3,5}, new[]{3,4}, new[]{3,3}, new[]{3,2}, new[]{2,2}, new[]{1,2}, new[]{0,2} };
-        foreach (int[] c in road) { Tap(c[0], c[1], 3); log += "tap " + c[0] + "," + c[1] + " -> " + Where(); }
+        foreach (int[] c in road)
+        {
+            Vector3 screen = Camera.main.WorldToScreenPoint(new Vector3(c[0] * MagicTool.CELL_SIZE, 0, -c[1] * MagicTool.CELL_SIZE));
+            RaycastHit hit;
+            Physics.Raycast(Camera.main.ScreenPointToRay(screen), out hit, 100, 1);
+            log += "screen " + screen + " hit " + (hit.collider == null ? "none" : Player.PathOf(hit.collider.transform) + " " + hit.collider.transform.localPosition) + "\n";
+            Tap(c[0], c[1], 3); log += "tap " + c[0] + "," + c[1] + " -> " + Where() + Map();
+        }
         Game.Run(10);
         log += Where() + Player.Screen();
         File.WriteAllText("/tmp/play-explore.txt", log);

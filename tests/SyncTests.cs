@@ -198,4 +198,26 @@ public class SyncTests
             finally { if (!server.HasExited) server.Kill(); }
         }
     }
+
+    [Fact]
+    public void ASessionTheServerNoLongerKnowsIsRenewedAndTheSyncSentAgain()
+    {
+        int port = Game.FreePort();
+        Process server = StartServer(port);
+        try
+        {
+            Login(port, NewData());
+            Progress();
+            // The server starts again and has forgotten the session: the sync logs in again and is sent again.
+            server.Kill();
+            server.WaitForExit();
+            server = StartServer(port);
+            HMessage.BroadcastMessage("exit_main_game", null);
+            Game.Run(3);
+            Assert.True(ServerManager.instance.handlerSyncData.rightDone);
+            Assert.False(LevelOne().isChange);
+            Assert.False(BottlesMarked());
+        }
+        finally { server.Kill(); }
+    }
 }
