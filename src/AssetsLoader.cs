@@ -358,7 +358,7 @@ public class AssetsLoader : MonoBehaviour
     }
 
     /// <summary>
-    /// 动画 每个枚举值一个片段 名字小写 (GoodsActionType RoleAnimationType)
+    /// 动画 每个枚举值一个片段 名字小写 (GoodsActionType RoleAnimationType), 或逗号分隔的片段名 (battack,gattack)
     /// </summary>
     static void AddClips(GameObject o, string enumName)
     {
@@ -368,7 +368,7 @@ public class AssetsLoader : MonoBehaviour
         {
             animation = o.AddComponent<Animation>();
         }
-        foreach (string name in System.Enum.GetNames(type))
+        foreach (string name in type == null ? enumName.Split(',') : System.Enum.GetNames(type))
         {
             AnimationClip clip = new AnimationClip();
             clip.name = name.ToLower();

@@ -68,7 +68,7 @@ public class Box : Prop
         {
             return;
         }
-        isOpen = true; if (point.x == 4 && point.y == 4) Debug.LogWarning("DBGOPEN " + System.Environment.StackTrace);
+        isOpen = true;
         // Read before the animation starts, since the coroutine clears the map cell.
         containPropType = MapTool.GetMapPointProp(point);
         if (GameLogic.instance.roleManager.mRole != null)

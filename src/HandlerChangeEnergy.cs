@@ -9,6 +9,8 @@ public class HandlerChangeEnergy : HandlerMessage
 	public override void OnStart (int cmd = -1)
 	{
 		base.OnStart (Command.CHANGE_ENERGY);
+		// The session fields name the player whose energy the server keeps.
+		needReConnect = true;
 	}
 	public override void RegisterSelf(HandlerMessage handler) {
 		
@@ -45,7 +47,8 @@ public class HandlerChangeEnergy : HandlerMessage
 		DataManager.playerData.utcTime= long.Parse( data["data_sync_time"].ToString());
 		DataManager.playerData.energy=  long.Parse( data["current_energy"].ToString());
 		DataManager.playerData.time=  long.Parse( data["current_energy_time"].ToString());
-		GameLogic.instance.dataManager.UpdatePlayerInfo (true);
+		// Marks the columns it changed, and keeps the marks of the changes not synced yet.
+		GameLogic.instance.dataManager.UpdatePlayerInfo (false);
 		NotifyUI_DataReady ();
 	}
 }

@@ -151,7 +151,10 @@ public class MoveTool : MonoBehaviour
                 }
                 return path;
             }
-            foreach (Point next in MapTool.GetAroundPointUDLRGoodsPoints(current, walkAbleFlags))
+            List<Point> nexts = MapTool.GetAroundPointUDLRGoodsPoints(current, walkAbleFlags);
+            // The way may end on a prop that is not walked over on the way, as a tapped key the hero picks up.
+            if (MapTool.GetPointUDLR(current).Contains(to) && MapTool.GetMapPointElement(to).box == -1 && MapTool.GetMapPointTerrain(to) != GoodsType.TERRAIN_WORTER) nexts.Add(to);
+            foreach (Point next in nexts)
             {
                 if (!parents.ContainsKey(next) && (!isOnlyRode || MapTool.GetMapPointTerrain(next) == GoodsType.TERRAIN_RODE))
                 {

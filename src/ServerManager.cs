@@ -417,7 +417,9 @@ public class ServerManager : UnityEngine.MonoBehaviour
         {
             DataManager.uiModel.signInModel = null;
             UIEvent.NotifySignChange();
-            CloseSocket();
+            // Only the connection: CloseSocket would also stop the loop this runs in, and nothing would
+            // find the server again.
+            ServerSocket.instance.CloseConnect();
         }
     }
 }

@@ -385,6 +385,13 @@ public class DailyTests
         Back();
         Assert.Null(Game.Window(WindowType.backGame));
         Assert.False(GameLogic.instance.isStop);
+        // Help in the level pauses it too, and the back key closes it.
+        Game.Click("helpBtnPanel/helpBtn", 1);
+        Assert.NotNull(Game.Window(WindowType.help));
+        Assert.True(GameLogic.instance.isStop);
+        Back();
+        Assert.Null(Game.Window(WindowType.help));
+        Assert.False(GameLogic.instance.isStop);
         Back();
         Game.Click("BackGamePanel(Clone)/btn1", 3);
         Assert.Null(Game.Window(WindowType.senceBottom));

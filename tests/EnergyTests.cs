@@ -102,7 +102,7 @@ public class EnergyTests
     }
 
     [Fact]
-    public void FillingUpCostsTwentyGoldAndNeedsThem()
+    public void FillingUpCostsTwentyGoldAndNeedsThemAndABottleNotOwnedIsBought()
     {
         Returning(2);
         OpenLevelOne();
@@ -111,11 +111,21 @@ public class EnergyTests
         Assert.Equal(2, EnergySystem.getPowerNum());
         Assert.Contains("金币不足", Player.Screen());
 
-        DataManager.playerData.goldCoinCount = 25;
+        DataManager.playerData.goldCoinCount = 45;
         Game.Click("PowerNotEnough(Clone)/BuyBtn/closeBtn_01", 2);
-        Assert.Equal(5, DataManager.playerData.goldCoinCount);
+        Assert.Equal(25, DataManager.playerData.goldCoinCount);
         Assert.Equal(32, EnergySystem.getPowerNum());
         Assert.Equal("32/30", Label("PowerNotEnough(Clone)/currentPower"));
+
+        // The big bottle, none owned, shows its buy button, which opens the buy window.
+        Game.Click("PowerNotEnough(Clone)/gradePower/item2_gradePower/BuyBtn/item2_price_01", 2);
+        Assert.NotNull(Game.Window(WindowType.buyProp));
+        Assert.Equal("20", Label("ShopBuy(Clone)/BuyBtn/price"));
+        Game.Click("ShopBuy(Clone)/BuyBtn/btnBg", 3);
+        Assert.Equal(1, PropTool.getPropNum(4601));
+        Assert.Equal(5, DataManager.playerData.goldCoinCount);
+        Assert.False(Game.Window(WindowType.powerNotEnough).transform.FindChild("gradePower/item2_gradePower/BuyBtn").gameObject.activeSelf);
+        Assert.Equal("1", Label("PowerNotEnough(Clone)/gradePower/item2_gradePower/Prop/Num"));
     }
 
     [Fact]

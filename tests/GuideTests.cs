@@ -1,98 +1,224 @@
 using System;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
+/// <summary>Intro movie and tutorial guide: a new player's first levels.</summary>
 public class GuideTests
 {
+    /// <summary>A new player from the start to the intro movie: guest login.</summary>
+    static string NewPlayerAtIntro()
+    {
+        string data = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+        Game.Start(1, data);
+        Game.Click("guestBtn", 3);
+        return data;
+    }
+
+    /// <summary>Skips the intro and chooses the hero: the scene list with the guide over it.</summary>
+    static void ChooseHero()
+    {
+        Game.Click("jumpBtn", 3);
+        Game.Click("makegirlbuttongameObject", 5);
+        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
+    }
+
+    /// <summary>Presses the frame the guide shade leaves open.</summary>
     static void ClickGuide(double seconds = 3)
     {
         UICamera.Click(Game.Window(WindowType.guideForbidPanel).transform.FindChild("SelectedFrame").gameObject);
         Game.Run(seconds);
     }
 
-    static void Tap(Point p, double seconds = 1)
+    static bool GuideHasTarget()
+    {
+        GameObject shade = Game.Window(WindowType.guideForbidPanel);
+        return shade != null && UIEventListener.Get(shade.transform.FindChild("SelectedFrame").gameObject).onClick != null;
+    }
+
+    static string Tip()
+    {
+        GameObject tips = Game.Window(WindowType.guideTips);
+        return tips == null ? null : tips.GetComponent<GuideTipsHandler>().desc.text;
+    }
+
+    /// <summary>Runs until the guide shows the tip, then a second more for its step to set up.</summary>
+    static void WaitTip(string key)
+    {
+        Game.RunUntil(() => Tip() == LanguageResources.get(key), 15);
+        Game.Run(1);
+    }
+
+    /// <summary>Touches the screen where the camera sees the map cell, for a short tap or a long press.</summary>
+    static void Tap(Point p, bool hold = false, double seconds = 1)
     {
         Vector3 screen = Camera.main.WorldToScreenPoint(new Vector3(p.x * MagicTool.CELL_SIZE, 0, -p.y * MagicTool.CELL_SIZE));
         Input.SetMousePosition(new Vector3(screen.x, screen.y, 0));
         Input.PressMouseButton(0);
-        Game.Run(Player.FRAME);
+        Game.Run(hold ? 0.5 : Player.FRAME);
         Input.ReleaseMouseButton(0);
         Game.Run(seconds);
     }
 
+    /// <summary>The goods on the map cell, or null.</summary>
+    static Goods GoodsAt(Point p)
+    {
+        GameObject o;
+        return DataManager.allGoods.TryGetValue(MapTool.GetPTI(p), out o) && o != null ? o.GetComponent<Goods>() : null;
+    }
+
+    /// <summary>From a new player's scene list: the guided scene, level 1 and its start, then level
+    /// 1's guide up to the finger on the mine box, with the spear in hand.</summary>
+    static void GuideToTheMineBox()
+    {
+        ClickGuide();
+        ClickGuide();
+        ClickGuide(5);
+        WaitTip("NEW_GUIDE_TIPS1_1");
+        Game.RunUntil(GuideHasTarget, 5);
+        ClickGuide(1);
+        WaitTip("NEW_GUIDE_TIPS1_2");
+        Tap(new Point(8, 0));
+        WaitTip("NEW_GUIDE_TIPS1_3");
+        Tap(new Point(8, 0));
+        WaitTip("NEW_GUIDE_TIPS1_4");
+        Game.RunUntil(GuideHasTarget, 5);
+        ClickGuide(1);
+    }
+
     [Fact]
-    public void Explore()
+    public void NewPlayerIsGuidedThroughTheFirstLevelOnce()
     {
-        string log = "";
-        Application.logMessageReceived += (t, st, ty) => { if (ty != LogType.Log) { log += ty + ": " + t + "\n" + st + "\n"; try { GameObject o; DataManager.allGoods.TryGetValue(MapTool.GetPTI(DataManager.mapData.roadPoints[3]), out o); log += "box3 now " + (o == null ? "null" : o.name) + "\n"; } catch (Exception e) { log += e.Message; } } };
-        try {
-        Game.Start();
-        Game.Click("guestBtn", 3);
-        log += "== intro\n" + Player.Screen();
-        Game.Click("jumpBtn", 3);
-        Game.Click("makegirlbuttongameObject", 5);
+        string data = NewPlayerAtIntro();
+        Assert.NotNull(Game.Window(WindowType.introMovie));
+        ChooseHero();
+        Assert.True(GuideHasTarget());
+        Assert.NotNull(Game.Window(WindowType.finger));
+
+        GuideToTheMineBox();
+        Point box = DataManager.mapData.roadPoints[3];
+        Assert.Equal(box, PlayerSignManager.clickMust);
+        Assert.Equal(GoodsType.PROP_SPEAR, GameLogic.instance.playerUseProp);
+        Tap(box);
+        Game.RunUntil(() => Game.Window(WindowType.passPanel) != null, 20);
+        Assert.Null(Game.Window(WindowType.guideTips));
+        Assert.Null(Game.Window(WindowType.finger));
+        Assert.True(DataManager.uiModel.sceneLevelModel[SceneType.PASTORALISM][0].startCount > 0);
+
+        Game.Start(1, data);
+        Game.Click("guestBtn", 5);
         Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
-        log += "== scenes\n" + Player.Screen();
-        ClickGuide();
-        log += "== levels\n" + Player.Screen();
-        ClickGuide();
-        log += "== rule\n" + Player.Screen();
-        ClickGuide(6);
-        log += "== level1\n" + Player.Screen() + "must " + PlayerSignManager.clickMust + "\n";
-        log += State() + Map();
-        { GameObject o = DataManager.allGoods[MapTool.GetPTI(DataManager.mapData.roadPoints[3])]; log += "box3 " + o + " goods=" + o.GetComponent<Goods>() + " comps=" + string.Join(",", o.GetComponents<Component>().Select(c => c.GetType().Name)) + "\n"; }
-        Game.Run(4); log += State();
-        ClickGuide(1); log += "clicked task\n" + State();
-        Game.Run(1); log += State();
-        Tap(new Point(4, 4), 0); log += "tapped\n" + State();
-        for (int f = 0; f < 120; f++) { Game.Run(Player.FRAME); GameObject b; DataManager.allGoods.TryGetValue(MapTool.GetPTI(DataManager.mapData.roadPoints[3]), out b); if (b == null) { log += "gone at " + Time.time + State() + Map(); break; } }
-        Game.Run(4); log += State();
-        Tap(new Point(4, 4), 1); log += "tapped\n" + State();
-        Game.Run(2); log += State();
-        ClickGuide(1); log += "clicked prop\n" + State();
-        Game.Run(1); log += State();
-        Tap(new Point(0, 0), 1); log += "tapped wrong\n" + State();
-        Tap(DataManager.mapData.roadPoints[3], 1); log += "tapped box\n" + State();
-        for (int i = 0; i < 6; i++) { Game.Run(1); log += State(); }
-        } catch (Exception e) { log += e + "\n"; }
-        File.WriteAllText("/tmp/guide/explore.txt", log);
+        Game.Run(3);
+        Assert.Null(Game.Window(WindowType.guideForbidPanel));
+        Assert.Null(Game.Window(WindowType.finger));
     }
 
-    static string State()
+    [Fact]
+    public void IntroStopsAtEachPauseAndGoesOnToTheHero()
     {
-        string s = "-- t=" + Time.time + " must=" + (PlayerSignManager.clickMust == null ? "null" : PlayerSignManager.clickMust.x + "," + PlayerSignManager.clickMust.y);
-        GameObject tips = Game.Window(WindowType.guideTips);
-        if (tips != null) s += " tip=" + tips.GetComponent<GuideTipsHandler>().desc.text;
-        GameObject finger = Game.Window(WindowType.finger);
-        if (finger != null) s += " finger@" + finger.transform.localPosition;
-        GameObject forbid = Game.Window(WindowType.guideForbidPanel);
-        if (forbid != null) s += " forbid" + (GuideForbidPanelHandlerHasTarget() ? "+target" : "");
-        if (GameLogic.instance != null && GameLogic.instance.roleManager != null && GameLogic.instance.roleManager.mRole != null) s += " role=" + GameLogic.instance.roleManager.mRole.point.x + "," + GameLogic.instance.roleManager.mRole.point.y;
-        return s + "\n";
-    }
-
-    static string Map()
-    {
-        MapData map = DataManager.mapData;
-        var s = new System.Text.StringBuilder("roads " + string.Join(" ", map.roadPoints.Select(p => p.x + "," + p.y)) + " entrance " + map.entrance.x + "," + map.entrance.y + "\n");
-        for (int y = 0; y < map.mdInfo.high; y++)
+        NewPlayerAtIntro();
+        Transform intro = Game.Window(WindowType.introMovie).transform;
+        // First pause: the first three items of the first scene are out, nothing of the second.
+        Assert.True(intro.FindChild("nextBtn").gameObject.activeSelf);
+        Assert.True(intro.FindChild("Scene1/3").gameObject.activeSelf);
+        Assert.False(intro.FindChild("Scene1/4").gameObject.activeSelf);
+        Assert.False(intro.FindChild("Scene2/1").gameObject.activeSelf);
+        int pauses = 1;
+        while (Game.Window(WindowType.introMovie) != null && pauses < 20)
         {
-            for (int x = 0; x < map.mdInfo.width; x++)
-            {
-                ElementInfo e = map.elementInfo[x, y];
-                GameObject o;
-                DataManager.allGoods.TryGetValue(MapTool.GetPTI(new Point(x, y)), out o);
-                s.Append(string.Format("{0,4}/{1,4}/{2,4}:{3,-12}", e.terrain, e.box, e.prop, o == null ? "-" : o.name));
-            }
-            s.AppendLine();
+            Game.Click("nextBtn", 0.1);
+            Assert.False(intro.FindChild("nextBtn").gameObject.activeSelf);
+            Game.RunUntil(() => Game.Window(WindowType.introMovie) == null || intro.FindChild("nextBtn").gameObject.activeSelf, 10);
+            pauses++;
         }
-        return s.ToString();
+        Assert.Equal(8, pauses);
+        Assert.NotNull(Game.Window(WindowType.selectRole));
     }
 
-    static bool GuideForbidPanelHandlerHasTarget()
+    [Fact]
+    public void GuideRefusesOtherPressesOnTheMapAndStepsOnTheRightOne()
     {
-        return UIEventListener.Get(Game.Window(WindowType.guideForbidPanel).transform.FindChild("SelectedFrame").gameObject).onClick != null;
+        NewPlayerAtIntro();
+        ChooseHero();
+        GuideToTheMineBox();
+        Point box = DataManager.mapData.roadPoints[3];
+        Point other = new Point(5, 2);
+        Point hero = GameLogic.instance.roleManager.mRole.point;
+
+        // Another closed box: the hero does not go to hit it, and the finger stays on the mine box.
+        Tap(other, false, 2);
+        Assert.False(((Box)GoodsAt(other)).isOpen);
+        Assert.Equal(hero, GameLogic.instance.roleManager.mRole.point);
+        Assert.Equal(box, PlayerSignManager.clickMust);
+        Assert.NotNull(Game.Window(WindowType.finger));
+
+        // The right cell but a long press where a tap is asked: the guide's mark stays, no step.
+        Tap(box, true, 2);
+        Assert.Equal(GoodsActionType.Marked, GoodsAt(box).lastState);
+        Assert.Equal(box, PlayerSignManager.clickMust);
+        Assert.NotNull(Game.Window(WindowType.finger));
+
+        // The tap asked for: the hero spears the mine and the finger and tip go.
+        Tap(box, false, 3);
+        Assert.Null(Game.Window(WindowType.finger));
+        Assert.Null(Game.Window(WindowType.guideTips));
+        Assert.Equal(GoodsType.NONE, MapTool.GetMapPointProp(box));
+    }
+
+    /// <summary>What a first win of a level stores, as the game over rules do it.</summary>
+    static void Won(SceneType scene, int level, int stars)
+    {
+        DataManager.playerData.sceneType = scene;
+        DataManager.playerData.level = level;
+        DataManager.instance.UpdateLevelInfo(scene, level, stars, 1000, true);
+        DataManager.playerData.starCount += stars;
+        DataManager.instance.UpdataPlayerSceneLevel(level);
+    }
+
+    [Fact]
+    public void SecondLevelGuidePicksUpTheSpearAndClearsTheWay()
+    {
+        string data = NewPlayerAtIntro();
+        ChooseHero();
+        Won(SceneType.PASTORALISM, 1, 1);
+        DataManager.instance.UpdatePlayerInfo(false);
+        Game.Start(1, data);
+        Game.Click("guestBtn", 5);
+        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
+        Assert.Null(Game.Window(WindowType.guideForbidPanel));
+        for (int i = 0; i < 3 && Game.Window(WindowType.checkPoint) == null; i++)
+        {
+            UICamera.Click(Game.Window(WindowType.sceneLevel).GetComponent<SelectLevelHandler>().getSenceTransforms()[0].FindChild("BackGroud").gameObject);
+            Game.Run(2);
+        }
+        UICamera.Click(Game.Window(WindowType.checkPoint).GetComponent<CheckPointHandler>().checkPoints.transform.FindChild("Panel").GetChild(0).GetChild(1).FindChild("Box").gameObject);
+        Game.Run(2);
+        Game.Click("RulePanel(Clone)/startGame/startGameBtn", 5);
+
+        WaitTip("NEW_GUIDE_TIPS2_1");
+        Tap(new Point(8, 0));
+        WaitTip("NEW_GUIDE_TIPS2_2");
+        Assert.Equal(GoodsActionType.Marked, GoodsAt(new Point(3, 3)).lastState);
+        Tap(new Point(8, 0));
+        WaitTip("NEW_GUIDE_TIPS2_3");
+        int spears = PropTool.getPropNum((int)GoodsType.PROP_SPEAR);
+        Tap(new Point(2, 5), false, 2);
+        Assert.Equal(new Point(2, 5), GameLogic.instance.roleManager.mRole.point);
+        Assert.Equal(spears + 1, PropTool.getPropNum((int)GoodsType.PROP_SPEAR));
+        WaitTip("NEW_GUIDE_TIPS2_4");
+        Game.RunUntil(GuideHasTarget, 5);
+        ClickGuide(1);
+        Tap(new Point(3, 3), false, 2);
+        WaitTip("NEW_GUIDE_TIPS2_5");
+        Tap(new Point(8, 0));
+        WaitTip("NEW_GUIDE_TIPS2_6");
+        Tap(new Point(4, 2), false, 2);
+        WaitTip("NEW_GUIDE_TIPS2_7");
+        Game.RunUntil(GuideHasTarget, 5);
+        ClickGuide(1);
+        Tap(new Point(3, 1), false, 2);
+        Game.RunUntil(() => Game.Window(WindowType.passPanel) != null, 20);
+        Assert.Null(Game.Window(WindowType.guideTips));
+        Assert.True(DataManager.uiModel.sceneLevelModel[SceneType.PASTORALISM][1].startCount > 0);
     }
 }

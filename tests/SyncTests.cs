@@ -29,7 +29,7 @@ public class SyncTests
         Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
     }
 
-    /// <summary>What winning the first level with two stars and buying three bottles store.</summary>
+    /// <summary>What winning the first level with two stars (and its play statistics), three big bottles and 7 gold store.</summary>
     static void Progress()
     {
         DataManager.instance.UpdateLevelInfo(SceneType.PASTORALISM, 1, 2, 1200, true);
@@ -38,6 +38,10 @@ public class SyncTests
         DataManager.instance.UpdataPlayerGoods((GoodsType)4601, 3, false);
         DataManager.playerData.goldCoinCount = 7;
         DataManager.instance.UpdatePlayerInfo(false);
+        // The level's play statistics, as the game over keeps them.
+        PlayerLevelData played = new PlayerLevelData(1200, 2, 95, DataManagerTool.SceneLevel2Id(0, 1));
+        DataManager.playerLevelData[played.id] = played;
+        DataManager.instance.UpdataPlayerLevelData(played);
     }
 
     static GameModel.LevelModel LevelOne()
@@ -66,6 +70,7 @@ public class SyncTests
                 Login(1, data);
                 Assert.True(LevelOne().isChange);
                 Assert.True(BottlesMarked());
+                Assert.Single(DataManager.playerLevelData);
 
                 // Online: the login sends it, and the marks are cleared.
                 Login(port, data);
@@ -74,6 +79,8 @@ public class SyncTests
                 Assert.False(BottlesMarked());
                 Login(1, data);
                 Assert.False(LevelOne().isChange);
+                // The play statistics went too (SYNC_CHECKPOINT_DATA) and left the store.
+                Assert.Empty(DataManager.playerLevelData);
 
                 // The same device with an empty store gets it all back.
                 Login(port, NewData());
@@ -169,34 +176,36 @@ public class SyncTests
     }
 
     [Fact]
-    public void AServerThatComesLaterIsLoggedInAndGetsTheChangesMadeWithoutItThenALostOneIsLeft()
+    public void AServerThatComesLaterIsLoggedInAndGetsTheChangesMadeWithoutItAndALostOneIsFoundAgain()
     {
         int port = Game.FreePort();
         string data = NewData();
         Login(port, data);
         Assert.False(ServerManager.isNet);
         Progress();
-        using (Process server = StartServer(port))
+        Process server = StartServer(port);
+        try
         {
-            try
-            {
-                // The reconnect loop that the failed login opened finds the server and logs in.
-                Game.RunUntil(() => ServerManager.instance.handlerLoginSafeCode.rightDone, 10);
-                Assert.True(ServerManager.isNet);
-                HMessage.BroadcastMessage("exit_main_game", null);
-                Game.Run(2);
-                Assert.True(ServerManager.instance.handlerSyncData.rightDone);
-                Assert.False(LevelOne().isChange);
+            // The reconnect loop that the failed login opened finds the server and logs in.
+            Game.RunUntil(() => ServerManager.instance.handlerLoginSafeCode.rightDone, 10);
+            Assert.True(ServerManager.isNet);
+            HMessage.BroadcastMessage("exit_main_game", null);
+            Game.Run(2);
+            Assert.True(ServerManager.instance.handlerSyncData.rightDone);
+            Assert.False(LevelOne().isChange);
 
-                // Without the server the loop goes offline and drops the sign-in data it had fetched.
-                Assert.NotNull(DataManager.uiModel.signInModel);
-                server.Kill();
-                server.WaitForExit();
-                Game.RunUntil(() => !ServerManager.isNet, 10);
-                Assert.Null(DataManager.uiModel.signInModel);
-            }
-            finally { if (!server.HasExited) server.Kill(); }
+            // Without the server the loop goes offline and drops the sign-in data it had fetched,
+            // and logs in again when the server is back.
+            Assert.NotNull(DataManager.uiModel.signInModel);
+            server.Kill();
+            server.WaitForExit();
+            Game.RunUntil(() => !ServerManager.isNet, 10);
+            Assert.Null(DataManager.uiModel.signInModel);
+            server = StartServer(port);
+            Game.RunUntil(() => ServerManager.isNet && DataManager.uiModel.signInModel != null, 10);
+            Assert.True(ServerManager.instance.handlerLoginSafeCode.rightDone);
         }
+        finally { if (!server.HasExited) server.Kill(); }
     }
 
     [Fact]
@@ -219,5 +228,38 @@ public class SyncTests
             Assert.False(BottlesMarked());
         }
         finally { server.Kill(); }
+    }
+
+    [Fact]
+    public void EnergySpentOnALevelOnlineAndTheHeroChosenBeforeAreKeptByTheServer()
+    {
+        int port;
+        using (Process server = Game.StartServer(out port))
+        {
+            try
+            {
+                // The guide leads the new player into the first level: 5 of 30 spent.
+                Login(port, NewData());
+                for (int i = 0; i < 3; i++)
+                {
+                    UICamera.Click(Game.Window(WindowType.guideForbidPanel).transform.FindChild("SelectedFrame").gameObject);
+                    Game.Run(3);
+                }
+                Assert.Equal(25, EnergySystem.getPowerNum());
+                string name = DataManager.playerData.userInfo.nickName;
+                // Leaving the level syncs the hero chosen before it too.
+                HMessage.BroadcastMessage("exit_main_game", null);
+                Game.Run(2);
+
+                ServerManager.isNet = true;
+                Game.Start(port, NewData());
+                Game.Click("guestBtn", 3);
+                Assert.Null(Game.Window(WindowType.introMovie));
+                Assert.Equal(name, DataManager.playerData.userInfo.nickName);
+                Assert.Equal(GoodsType.ROLE_GIRL, DataManager.playerData.mainRoleType);
+                Assert.Equal(25, EnergySystem.getPowerNum());
+            }
+            finally { server.Kill(); }
+        }
     }
 }

@@ -38,40 +38,50 @@ public class UpdateTests
         return Player.Find(path).GetComponent<UILabel>().text;
     }
 
+    /// <summary>A player past the first level whose second start finds the newer files: the login ends at the update offer.</summary>
+    static string NewPlayerAtTheOffer(int port)
+    {
+        // The first start takes the shipped files as they are and records their version.
+        string data = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+        Start(port, data);
+        Assert.False(AssetsUpdate.instance.isAssetsUpdate);
+        Game.Click("guestBtn", 3);
+        Game.Click("jumpBtn", 3);
+        Game.Click("makegirlbuttongameObject", 5);
+        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
+        // Past the first level, so that the next login has no guide to run first.
+        DataManager.instance.UpdateLevelInfo(SceneType.PASTORALISM, 1, 1, 1000, true);
+        DataManager.instance.UpdatePlayerInfo(false);
+
+        // The next start fetches the newer config at once and offers the rest after the login.
+        Start(port, data);
+        Assert.True(AssetsUpdate.instance.isAssetsUpdate);
+        Game.Click("guestBtn", 3);
+        Game.RunUntil(() => Game.Window(WindowType.tips) != null, 10);
+        return data;
+    }
+
     [Fact]
     public void NewerFilesAreOfferedWithTheirSizeFetchedWithProgressAndUsedFromThenOn()
     {
         int port;
-        using (Process server = Game.StartServer(out port, NewerAssets()))
+        string served = NewerAssets();
+        string size = (new FileInfo(Path.Combine(served, "Art.txt")).Length + 1023) / 1024 + "KB";
+        using (Process server = Game.StartServer(out port, served))
         {
             try
             {
-                // The first start takes the shipped files as they are and records their version.
-                string data = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
-                Start(port, data);
-                Assert.False(AssetsUpdate.instance.isAssetsUpdate);
-                Game.Click("guestBtn", 3);
-                Game.Click("jumpBtn", 3);
-                Game.Click("makegirlbuttongameObject", 5);
-                Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
-                // Past the first level, so that the next login has no guide to run first.
-                DataManager.instance.UpdateLevelInfo(SceneType.PASTORALISM, 1, 1, 1000, true);
-                DataManager.instance.UpdatePlayerInfo(false);
-
-                // The next start fetches the newer config at once and offers the rest after the login.
-                Start(port, data);
+                string data = NewPlayerAtTheOffer(port);
                 Assert.True(File.Exists(Path.Combine(data, "Config", "language.txt")));
                 Assert.Equal("正在下载新资源, 请稍候", LanguageResources.get("GAME_UPDATE_WATIING_TIPS"));
-                Assert.True(AssetsUpdate.instance.isAssetsUpdate);
                 Assert.False(File.Exists(Path.Combine(data, "Art.txt")));
-                Game.Click("guestBtn", 3);
-                Game.RunUntil(() => Game.Window(WindowType.tips) != null, 10);
-                Assert.Equal("发现新资源(" + (new FileInfo(Path.Combine(Game.Root, "Assets", "Art.txt")).Length / 1024 + 1) + "KB), 是否更新?", Text("Tips(Clone)/titleLabel"));
+                Assert.Equal("发现新资源(" + size + "), 是否更新?", Text("Tips(Clone)/titleLabel"));
 
                 // Yes: the update window shows the size and the progress, then offers the restart.
                 UICamera.Click(Player.Find("Tips(Clone)/btnsSprite/btn3Sprite/Btn"));
                 Assert.NotNull(Game.Window(WindowType.GameUpdate));
-                Assert.StartsWith("资源大小: ", Text("GameUpdate(Clone)/" + "packageLabel"));
+                Assert.Equal("资源大小: " + size, Text("GameUpdate(Clone)/packageLabel"));
+                Assert.Equal("0%", Text("GameUpdate(Clone)/percent"));
                 Assert.Equal("正在下载新资源, 请稍候", Text("GameUpdate(Clone)/tips"));
                 Game.RunUntil(() => Game.Window(WindowType.GameUpdate) == null, 10);
                 Assert.Equal("更新完成, 重新启动游戏", Text("Tips(Clone)/titleLabel"));
@@ -87,5 +97,26 @@ public class UpdateTests
             }
             finally { server.Kill(); }
         }
+    }
+
+    [Fact]
+    public void AFailedDownloadClosesTheWindowWithATipAndTheUpdateStaysOffered()
+    {
+        int port;
+        Process server = Game.StartServer(out port, NewerAssets());
+        try
+        {
+            string data = NewPlayerAtTheOffer(port);
+            server.Kill();
+            server.WaitForExit();
+            Game.Click("Tips(Clone)/btnsSprite/btn3Sprite/Btn");
+            // The download list is waited for until its time is out.
+            Game.RunUntil(() => Game.Window(WindowType.GameUpdate) == null, 10);
+            Assert.Equal("更新失败, 请检查网络", Text("Tips(Clone)/titleLabel"));
+            Assert.True(AssetsUpdate.instance.isAssetsUpdate);
+            Assert.False(File.Exists(Path.Combine(data, "Art.txt")));
+            Assert.Equal(10000, PlayerPrefs.GetInt("versionId"));
+        }
+        finally { if (!server.HasExited) server.Kill(); }
     }
 }

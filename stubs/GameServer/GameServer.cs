@@ -268,8 +268,7 @@ class GameServer
 				note = "user " + p.userId + (all ? " takes the local data" : " merges levels") + (guestId != -1 ? " of guest " + guestId : "");
 				return p.UserData();
 			case 1007:
-				// HandlerChangeEnergy sends no session fields: the client's energy comes back counted to now,
-				// kept on the player when the session is named.
+				// The client's energy comes back counted to now, kept on the player that the session names.
 				p = Json.Has(req, "authorization_code") ? Session(req) : null;
 				long energy = Player.EnergyAt(Json.Long(req, "current_energy", 0), Json.Long(req, "current_energy_time", 0), now);
 				if (p != null)
