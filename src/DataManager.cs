@@ -224,6 +224,8 @@ public class DataManager : MonoBehaviour
     /// </summary>
     public void LoadRoleData()
     {
+        // The score table reads the companion's entry as the companion now chosen.
+        PointConstants.init();
         // A role type other than boy or girl, such as NONE after InitPlayerModel, loads no role
         // prefabs.
         switch (playerData.mainRoleType)

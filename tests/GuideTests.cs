@@ -130,6 +130,17 @@ public class GuideTests
             Assert.False(intro.FindChild("nextBtn").gameObject.activeSelf);
             Game.RunUntil(() => Game.Window(WindowType.introMovie) == null || intro.FindChild("nextBtn").gameObject.activeSelf, 10);
             pauses++;
+            if (pauses == 3)
+            {
+                // The fade of the first scene's fourth item has played out.
+                Assert.Equal(1f, intro.FindChild("Scene1/4").GetComponent<UIPanel>().alpha);
+            }
+            if (pauses == 4)
+            {
+                // The first scene has faded away and the second begins.
+                Assert.False(intro.FindChild("Scene1/1").gameObject.activeSelf);
+                Assert.True(intro.FindChild("Scene2/1").gameObject.activeSelf);
+            }
         }
         Assert.Equal(8, pauses);
         Assert.NotNull(Game.Window(WindowType.selectRole));

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 using GameModel;
 using Xunit;
@@ -60,31 +59,6 @@ public class PlayTests
         Game.Run(seconds);
     }
 
-    static string Map()
-    {
-        MapData map = DataManager.mapData;
-        if (map.elementInfo == null) return "no map\n";
-        System.Text.StringBuilder s = new System.Text.StringBuilder();
-        for (int y = 0; y < map.mdInfo.high; y++)
-        {
-            for (int x = 0; x < map.mdInfo.width; x++)
-            {
-                ElementInfo e = map.elementInfo[x, y];
-                s.Append(string.Format("{0,5}/{1,5}/{2,5} ", e.terrain, e.box, e.prop));
-            }
-            s.AppendLine();
-        }
-        return s.ToString();
-    }
-
-    static string Where()
-    {
-        Role r = GameLogic.instance.roleManager.mRole;
-        return "role " + (r == null ? "null" : r.point.x + "," + r.point.y) + " entrance " + (DataManager.mapData.entrance == null ? "null" : DataManager.mapData.entrance.x + "," + DataManager.mapData.entrance.y) + " export " + (DataManager.mapData.export == null ? "null" : DataManager.mapData.export.x + "," + DataManager.mapData.export.y) + " over " + GameLogic.instance.gameOverManager.isGameOver + " hp " + DataManager.playerData.HP + "\n";
-    }
-
-    static Exception failure;
-
     /// <summary>Taps each road cell still under a box or holding a prop, from the entrance on: the hero
     /// breaks the box or picks the prop up.</summary>
     static void OpenRoad()
@@ -93,28 +67,17 @@ public class PlayTests
         {
             if (GameLogic.instance.gameOverManager.isGameOver) return;
             ElementInfo cell = DataManager.mapData.elementInfo[p.x, p.y];
-            if (cell.box != -1 || cell.prop != -1)
-            {
-                Vector3 screen = Camera.main.WorldToScreenPoint(new Vector3(p.x * MagicTool.CELL_SIZE, 0, -p.y * MagicTool.CELL_SIZE));
-                RaycastHit hit;
-                Physics.Raycast(Camera.main.ScreenPointToRay(screen), out hit, 100, 1);
-                File.AppendAllText("/tmp/play-taps.txt", p.x + "," + p.y + " " + cell.box + "/" + cell.prop + " hit " + (hit.collider == null ? "none" : Player.PathOf(hit.collider.transform) + " " + hit.collider.tag + " " + hit.collider.transform.localPosition) + " " + Where());
-                Tap(p.x, p.y, 4);
-                File.AppendAllText("/tmp/play-taps.txt", " -> " + Where());
-            }
+            if (cell.box != -1 || cell.prop != -1) Tap(p.x, p.y, 4);
         }
     }
 
     [Fact]
     public void WinningALevelShowsThePassPanelPaysAndOpensTheNextLevel()
     {
-        string log = "";
-        Application.logMessageReceived += (t, st, ty) => { if (ty != LogType.Log) log += ty + ": " + t + "\n" + st + "\n"; };
-        try {
         string data = Returning();
         Enter(1, 1);
         Game.Run(5);
-        int coins = PropTool.getPropNum(9002), energy = PropTool.getPropNum(9003);
+        int coins = PropTool.getPropNum(9002);
         OpenRoad();
         Game.RunUntil(() => Game.Window(WindowType.passPanel) != null, 30);
         int stars = DataManager.uiModel.gameOverModel.starCount;
@@ -123,58 +86,171 @@ public class PlayTests
         LevelModel level = DataManager.uiModel.sceneLevelModel[SceneType.DUNGEON][0];
         Assert.Equal(stars, level.startCount);
         Assert.True(level.score > 0);
+        // The companion freed from a cage scores as the table says for the companion of the hero chosen.
+        Assert.Equal(200, GameLogic.instance.gameOverManager.goodsScore[PointItem.COLLECT_PROP][(int)DataManager.playerData.companionRoleType].GetScore(0));
         Assert.True(DataManager.uiModel.sceneLevelModel[SceneType.DUNGEON][1].isOpen);
-        log += Player.Screen() + "guide " + (Game.Window(WindowType.guideForbidPanel) != null) + "\n";
+
+        // Next level: the coins are paid and the level list shows the next level open.
         Game.Click("PassPanel(Clone)/success/nextLevelBtn/nextLevelBtn_on", 5);
-        log += "coins " + coins + " -> " + PropTool.getPropNum(9002) + " energy " + energy + " -> " + PropTool.getPropNum(9003) + "\n";
-        log += Player.Screen();
-        } catch (Exception e) { log += e.Message + "\n" + Where() + Map(); throw; } finally { File.WriteAllText("/tmp/play-win.txt", log); }
+        int paid = GameLogic.instance.gameOverManager.taskData.silverCoin;
+        Assert.True(paid > 0);
+        Assert.Equal(coins + paid, PropTool.getPropNum(9002));
+        Assert.NotNull(Game.Window(WindowType.checkPoint));
+        Assert.Null(Game.Window(WindowType.senceBottom));
+
+        // The progress is in the local store.
+        Game.Start(1, data);
+        Game.Click("guestBtn", 5);
+        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
+        Assert.Equal(stars, DataManager.uiModel.sceneLevelModel[SceneType.DUNGEON][0].startCount);
+        Assert.True(DataManager.uiModel.sceneLevelModel[SceneType.DUNGEON][1].isOpen);
+        Assert.Equal(coins + paid, PropTool.getPropNum(9002));
     }
 
     /// <summary>Closes the window that shows a monster or prop met for the first time, as a player does.</summary>
     static void CloseFirstSeen()
     {
-        while (Game.Window(WindowType.firstGetProp) != null) Game.Click("FirstGetPropPanel(Clone)/close");
+        // A tap anywhere on the window closes it.
+        for (int i = 0; i < 5 && Game.Window(WindowType.firstGetProp) != null; i++) Game.Click("FirstGetPropPanel(Clone)");
+    }
+
+    /// <summary>Plays on, closing first-seen windows, until the dead panel opens.</summary>
+    static DeadPanelHandler RunUntilDead()
+    {
+        for (int i = 0; i < 90 && Game.Window(WindowType.deadPanel) == null; i++) { CloseFirstSeen(); Game.Run(1); }
+        Assert.NotNull(Game.Window(WindowType.deadPanel));
+        return Game.Window(WindowType.deadPanel).GetComponent<DeadPanelHandler>();
     }
 
     [Fact]
-    public void ExploreLose()
+    public void LosingALevelOffersARevivePropThenLeavingReturnsToTheLevelList()
     {
-        string log = "";
-        Application.logMessageReceived += (t, st, ty) => { if (ty != LogType.Log) log += ty + ": " + t + "\n" + st + "\n"; };
-        try
+        Returning(() =>
         {
-            Returning(() => { DataManager.instance.UnLockScene(1); DataManager.instance.UnLockLevel(SceneType.DUNGEON, 2); });
-            Enter(1, 2);
-            Game.Run(5);
-            log += Where() + Map() + Player.Screen();
-            for (int i = 0; i < 60; i++) { CloseFirstSeen(); Game.Run(1); }
-            log += "---after 60\n" + Where() + Player.Screen();
-            Game.Run(5);
-            log += "---after 65\n" + Where() + Player.Screen();
-        }
-        finally { File.WriteAllText("/tmp/play-lose.txt", log); }
+            DataManager.instance.UnLockScene(1);
+            DataManager.instance.UnLockLevel(SceneType.DUNGEON, 2);
+            PropTool.AddProps(new[] { new PropInfo(4003, 1), new PropInfo(4004, 1) }, PropGetChannel.SHOP);
+        });
+        Enter(1, 2);
+
+        // Time runs out or a monster kills the hero: the panel offers the add-time or revive prop.
+        int prop = RunUntilDead().title.spriteName == "RelifeWord" ? 4003 : 4004;
+        Assert.Contains(PropConstants.MAP[prop].name, Player.Screen());
+        int held = PropTool.getPropNum(prop);
+        Game.Click("DeadPanel(Clone)/UseBtnPanel/useBtn", 0.5);
+        Assert.Equal(held - 1, PropTool.getPropNum(prop));
+        Assert.Equal(1, DataManager.playerData.HP);
+        Assert.False(GameLogic.instance.gameOverManager.isGameOver);
+        int added = int.Parse(PropConstants.MAP[4004].otherInfo);
+        if (prop == 4004) Assert.InRange(GameLogic.instance.gameOverManager.GetChangeLimitTime(0), added - 1, added);
+
+        // Leaving: the level is failed, no stars, back to the level list.
+        RunUntilDead();
+        Game.Click("DeadPanel(Clone)/closeBtn", 5);
+        Assert.NotNull(Game.Window(WindowType.passPanel));
+        Assert.Equal(0, DataManager.uiModel.gameOverModel.starCount);
+        Game.Click("PassPanel(Clone)/closeBtn", 3);
+        Assert.Null(Game.Window(WindowType.senceBottom));
+        Assert.NotNull(Game.Window(WindowType.checkPoint));
+        Assert.Equal(0, DataManager.uiModel.sceneLevelModel[SceneType.DUNGEON][1].startCount);
+    }
+
+    /// <summary>The bottom bar item for the prop.</summary>
+    static Transform BottomItem(int prop)
+    {
+        Transform items = Player.Find("activeMineCtl/bottomItems").transform;
+        for (int i = 0; i < items.childCount; i++)
+            if (items.GetChild(i).FindChild("ScaleGroup1/Icon").GetComponent<UISprite>().spriteName == "prop" + prop) return items.GetChild(i);
+        return null;
     }
 
     [Fact]
-    public void Explore()
+    public void PropsFromTheBottomBarAreUsedOnTheMapAndTheBackKeyPauses()
     {
-        string log = "";
-        Application.logMessageReceived += (t, st, ty) => { if (ty != LogType.Log) log += ty + ": " + t + "\n" + st + "\n"; };
-        try
-        {
-            Returning();
-            Enter(1, 1);
-            Game.Run(5);
-            log += Where() + Map();
-            foreach (Point p in DataManager.mapData.roadPoints)
+        Returning();
+        Enter(1, 1);
+        Game.Run(2);
+        // The back key opens the pause window and stops the clock; going back to the game starts it again.
+        Input.PressKey(KeyCode.Escape);
+        Game.Run(Player.FRAME);
+        Input.ReleaseKey(KeyCode.Escape);
+        Game.Run(1);
+        Assert.NotNull(Game.Window(WindowType.backGame));
+        Assert.True(GameLogic.instance.isStop);
+        Game.Click("BackGamePanel(Clone)/close", 2);
+        Assert.Null(Game.Window(WindowType.backGame));
+        Assert.False(GameLogic.instance.isStop);
+
+        // The bar lists the props the map allows, with the counts the level lends.
+        Assert.NotNull(BottomItem(4006));
+        Assert.Equal("2", BottomItem(4007).FindChild("ScaleGroup3/num").GetComponent<UILabel>().text);
+        Assert.Equal("1", BottomItem(4000).FindChild("ScaleGroup3/num").GetComponent<UILabel>().text);
+        Assert.Equal(1, DataManagerTool.GetOwnPropCount(GoodsType.PROP_BOMB));
+
+        // A bomb thrown at a box far from the hero breaks the boxes around it.
+        Point target = null;
+        for (int y = 0; y < 9 && target == null; y++)
+            for (int x = 0; x < 9 && target == null; x++)
+                if (DataManager.mapData.elementInfo[x, y].box == (int)GoodsType.BOX_BOX) target = new Point(x, y);
+        UICamera.Click(BottomItem(4000).FindChild("BackGroud").gameObject);
+        Game.Run(1);
+        Assert.Equal(GoodsType.PROP_BOMB, GameLogic.instance.playerUseProp);
+        Tap(target.x, target.y, 2);
+        Assert.Equal(-1, DataManager.mapData.elementInfo[target.x, target.y].box);
+        Assert.Equal(0, DataManagerTool.GetOwnPropCount(GoodsType.PROP_BOMB));
+        Assert.Equal("", BottomItem(4000).FindChild("ScaleGroup3/num").GetComponent<UILabel>().text);
+        Assert.Equal(GoodsType.NONE, GameLogic.instance.playerUseProp);
+    }
+
+    [Fact]
+    public void TheHeroWalksOntoATappedPropAndPicksItUp()
+    {
+        Returning();
+        Enter(1, 1);
+        Game.Run(2);
+        // A key lies on an open cell a few steps away, as a broken box leaves it.
+        Role hero = GameLogic.instance.roleManager.mRole;
+        Point key = null;
+        for (int y = 0; y < 9 && key == null; y++)
+            for (int x = 0; x < 9 && key == null; x++)
             {
-                if (GameLogic.instance.gameOverManager.isGameOver) break;
-                if (DataManager.mapData.elementInfo[p.x, p.y].box != -1) { Tap(p.x, p.y, 4); log += "tap " + p.x + "," + p.y + " -> " + Where(); }
+                ElementInfo cell = DataManager.mapData.elementInfo[x, y];
+                if (cell.box == -1 && cell.prop == -1 && cell.terrain == (int)GoodsType.TERRAIN_GRASS && hero.CheckCanMoveTo(new Point(x, y)) > 2) key = new Point(x, y);
             }
-            Game.Run(15);
-            log += Where() + Player.Screen();
-        }
-        finally { File.AppendAllText("/tmp/play-explore.txt", log + "\n=========\n"); }
+        DataManager.mapData.elementInfo[key.x, key.y].prop = (int)GoodsType.PROP_KEY;
+        GameLogic.instance.goodsManager.CreatPointProp(key, BornWay.hit);
+        int keys = DataManagerTool.GetOwnPropCount(GoodsType.PROP_KEY);
+
+        Tap(key.x, key.y, 4);
+        Assert.Equal(key, hero.point);
+        Assert.Equal(-1, DataManager.mapData.elementInfo[key.x, key.y].prop);
+        Assert.Equal(keys + 1, DataManagerTool.GetOwnPropCount(GoodsType.PROP_KEY));
+    }
+
+    [Fact]
+    public void ABrokenBoxScoresAndLeavesThePropItHid()
+    {
+        Returning();
+        Enter(1, 1);
+        Game.Run(2);
+        // A box the hero can reach, with a key hidden under it as the map maker hides props.
+        Role hero = GameLogic.instance.roleManager.mRole;
+        Point box = null;
+        for (int y = 0; y < 9 && box == null; y++)
+            for (int x = 0; x < 9 && box == null; x++)
+            {
+                ElementInfo cell = DataManager.mapData.elementInfo[x, y];
+                if (cell.box == (int)GoodsType.BOX_BOX && cell.prop == -1
+                    && MapTool.GetAroundPointUDLRGoodsPoints(new Point(x, y), DataManager.walkAbleFlags).Exists(p => hero.CheckCanMoveTo(p) > 0))
+                    box = new Point(x, y);
+            }
+        DataManager.mapData.elementInfo[box.x, box.y].prop = (int)GoodsType.PROP_KEY;
+        int score = GameLogic.instance.gameOverManager.taskData.allScore;
+
+        Tap(box.x, box.y, 4);
+        Assert.Equal(-1, DataManager.mapData.elementInfo[box.x, box.y].box);
+        Assert.True(GameLogic.instance.gameOverManager.taskData.allScore > score);
+        Goods key = DataManager.allGoods[MapTool.GetPTI(box)].GetComponent<Goods>();
+        Assert.Equal(GoodsType.PROP_KEY, key.goodsType);
     }
 }

@@ -107,12 +107,6 @@ public class UICamera : MonoBehaviour
         return true;
     }
 
-    /// <summary>Moves the pointer over (or off) the object: sends OnHover.</summary>
-    public static void Hover(GameObject go, bool isOver)
-    {
-        if (IsTouchable(go)) Notify(go, "OnHover", isOver);
-    }
-
     /// <summary>Types text into the selected object (OnInput): '\b' deletes a character, '\n' submits.</summary>
     public static void Type(string text)
     {

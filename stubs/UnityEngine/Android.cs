@@ -20,14 +20,7 @@ namespace UnityEngine
 
         public AndroidJavaObject(string className, params object[] args) { this.className = className; }
 
-        public void Call(string methodName, params object[] args) { Handle(methodName, args); }
-        public T Call<T>(string methodName, params object[] args) { Handle(methodName, args); return default(T); }
         public void CallStatic(string methodName, params object[] args) { Handle(methodName, args); }
-        public T CallStatic<T>(string methodName, params object[] args) { Handle(methodName, args); return default(T); }
-        public T Get<T>(string fieldName) { return default(T); }
-        public T GetStatic<T>(string fieldName) { return default(T); }
-        public void Set<T>(string fieldName, T val) { }
-        public void SetStatic<T>(string fieldName, T val) { }
         public void Dispose() { }
 
         void Handle(string methodName, object[] args)

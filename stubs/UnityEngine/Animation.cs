@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+    public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 
     public class AnimationClip : Object
     {
@@ -21,7 +21,6 @@ namespace UnityEngine
         public string name { get; set; }
         float m_Speed = 1f;
         public float speed { get { return m_Speed; } set { float t = time; m_Speed = value; if (playing) time = t; } }
-        public bool enabled { get { return playing; } set { playing = value; } }
         public WrapMode wrapMode { get; set; }
         public float length { get { return clip == null ? 0f : clip.length; } }
         public float time { get { return playing ? (Time.time - startedAt) * m_Speed : 0f; } set { startedAt = Time.time - (m_Speed == 0f ? 0f : value / m_Speed); } }
@@ -83,15 +82,12 @@ namespace UnityEngine
             return true;
         }
         public void CrossFade(string animation) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength) { Play(animation); }
         public void Stop() { foreach (AnimationState s in States()) s.playing = false; }
-        public void Stop(string name) { AnimationState s = this[name]; if (s != null) s.playing = false; }
         public IEnumerator GetEnumerator() { return States().ToArray().GetEnumerator(); }
     }
 
     public struct Keyframe
     {
-        public Keyframe(float time, float value) : this(time, value, 0f, 0f) { }
         public Keyframe(float time, float value, float inTangent, float outTangent) : this()
         {
             this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent;
@@ -106,11 +102,8 @@ namespace UnityEngine
     public class AnimationCurve
     {
         List<Keyframe> list = new List<Keyframe>();
-        public AnimationCurve() { }
         public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
         public Keyframe[] keys { get { return list.ToArray(); } set { list = new List<Keyframe>(value ?? new Keyframe[0]); list.Sort((a, b) => a.time.CompareTo(b.time)); } }
-        public int length { get { return list.Count; } }
-        public Keyframe this[int index] { get { return list[index]; } }
 
         // Cubic Hermite between the keys around t, using the keys' tangents; clamped outside.
         public float Evaluate(float t)
@@ -134,10 +127,6 @@ namespace UnityEngine
         {
             float tangent = timeEnd == timeStart ? 0f : (valueEnd - valueStart) / (timeEnd - timeStart);
             return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, tangent), new Keyframe(timeEnd, valueEnd, tangent, 0f));
-        }
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, 0f), new Keyframe(timeEnd, valueEnd, 0f, 0f));
         }
     }
 }

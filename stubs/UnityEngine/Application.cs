@@ -27,7 +27,7 @@ namespace UnityEngine
         public static void LoadLevel(int index) { levelToLoad = index; }
     }
 
-    public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
+    public enum NetworkReachability { NotReachable = 0, ReachableViaLocalAreaNetwork = 2 }
 
     public static class SystemInfo
     {

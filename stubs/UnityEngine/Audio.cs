@@ -9,22 +9,17 @@ namespace UnityEngine
         public float volume { get; set; } = 1f;
         public bool loop { get; set; }
         public bool playOnAwake { get; set; } = true;
-        public float time { get { return playing ? Time.time - startedAt : 0f; } set { startedAt = Time.time - value; } }
         public bool isPlaying
         {
             get { return playing && clip != null && (loop || Time.time - startedAt < clip.length); }
         }
         public void Play() { playing = true; startedAt = Time.time; }
         public void Play(ulong delay) { Play(); }
-        public void PlayOneShot(AudioClip clip) { }
         public void PlayOneShot(AudioClip clip, float volumeScale) { }
         public void Stop() { playing = false; }
-        public void Pause() { playing = false; }
     }
 
     public class AudioListener : Behaviour
     {
-        public static float volume { get; set; } = 1f;
-        public static bool pause { get; set; }
     }
 }

@@ -48,7 +48,6 @@ namespace UnityEngine
         public Vector3 ViewportToScreenPoint(Vector3 p) { Rect r = pixelRect; return new Vector3(r.x + p.x * r.width, r.y + p.y * r.height, p.z); }
         public Vector3 ViewportToWorldPoint(Vector3 p) { return CameraToWorld(ViewportToCamera(p)); }
         public Vector3 WorldToViewportPoint(Vector3 p) { return CameraToViewport(WorldToCamera(p)); }
-        public Vector3 ScreenToWorldPoint(Vector3 p) { return ViewportToWorldPoint(ScreenToViewportPoint(p)); }
         public Vector3 WorldToScreenPoint(Vector3 p) { return ViewportToScreenPoint(WorldToViewportPoint(p)); }
 
         public Ray ViewportPointToRay(Vector3 p)

@@ -1,4 +1,4 @@
-// Part of the engine stand-in (UnityEngine): Input, holding the mouse, touch, key and axis state the host sets.
+// Part of the engine stand-in (UnityEngine): Input, holding the mouse, touch and key state the host sets.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -7,23 +7,16 @@ namespace UnityEngine
     {
         static Vector3 mouse, lastFrameMouse;
         static readonly HashSet<int> buttonsHeld = new HashSet<int>(), buttonsDown = new HashSet<int>(), buttonsUp = new HashSet<int>();
-        static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>(), keysDown = new HashSet<KeyCode>(), keysUp = new HashSet<KeyCode>();
-        static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
+        static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>(), keysDown = new HashSet<KeyCode>();
         static Touch[] touches = new Touch[0];
 
         public static Vector3 mousePosition { get { return mouse; } }
-        public static bool GetMouseButton(int button) { return buttonsHeld.Contains(button); }
         public static bool GetMouseButtonDown(int button) { return buttonsDown.Contains(button); }
         public static bool GetMouseButtonUp(int button) { return buttonsUp.Contains(button); }
-        public static bool GetKey(KeyCode key) { return keysHeld.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
-        public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key); }
-        // "Mouse X"/"Mouse Y" follow the first touch's move, or else the mouse's since the last frame (0.1 a pixel),
-        // unless the host set them.
+        // "Mouse X"/"Mouse Y" follow the first touch's move, or else the mouse's since the last frame (0.1 a pixel).
         public static float GetAxis(string axisName)
         {
-            float v;
-            if (axes.TryGetValue(axisName, out v)) return v;
             Vector2 d = touches.Length > 0 ? touches[0].deltaPosition : (Vector2)(mouse - lastFrameMouse);
             if (axisName == "Mouse X") return d.x * 0.1f;
             if (axisName == "Mouse Y") return d.y * 0.1f;
@@ -37,33 +30,28 @@ namespace UnityEngine
         public static void PressMouseButton(int button) { if (buttonsHeld.Add(button)) buttonsDown.Add(button); }
         public static void ReleaseMouseButton(int button) { if (buttonsHeld.Remove(button)) buttonsUp.Add(button); }
         public static void PressKey(KeyCode key) { if (keysHeld.Add(key)) keysDown.Add(key); }
-        public static void ReleaseKey(KeyCode key) { if (keysHeld.Remove(key)) keysUp.Add(key); }
-        public static void SetTouches(params Touch[] current) { touches = current ?? new Touch[0]; }
-        public static void SetAxis(string axisName, float value) { axes[axisName] = value; }
+        public static void ReleaseKey(KeyCode key) { keysHeld.Remove(key); }
 
         internal static void Reset()
         {
-            buttonsHeld.Clear(); keysHeld.Clear(); axes.Clear(); touches = new Touch[0];
+            buttonsHeld.Clear(); keysHeld.Clear(); touches = new Touch[0];
             mouse = lastFrameMouse = Vector3.zero;
             EndFrame();
         }
 
         internal static void EndFrame()
         {
-            buttonsDown.Clear(); buttonsUp.Clear(); keysDown.Clear(); keysUp.Clear();
+            buttonsDown.Clear(); buttonsUp.Clear(); keysDown.Clear();
             lastFrameMouse = mouse;
         }
     }
 
     public struct Touch
     {
-        public int fingerId { get; set; }
         public Vector2 position { get; set; }
         public Vector2 deltaPosition { get; set; }
-        public float deltaTime { get; set; }
-        public int tapCount { get; set; }
         public TouchPhase phase { get; set; }
     }
 
-    public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
+    public enum TouchPhase { Moved = 1 }
 }

@@ -5,8 +5,6 @@ namespace UnityEngine
     {
         Material[] shared = new Material[0];
         [System.NonSerialized] bool instanced;
-        public bool enabled { get; set; } = true;
-        public Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
 
         public Material sharedMaterial { get { return shared.Length > 0 ? shared[0] : null; } set { shared = new Material[] { value }; instanced = false; } }
         public Material[] sharedMaterials { get { return (Material[])shared.Clone(); } set { shared = value == null ? new Material[0] : (Material[])value.Clone(); instanced = false; } }
@@ -15,11 +13,6 @@ namespace UnityEngine
         {
             get { Instance(); return sharedMaterial; }
             set { sharedMaterial = value; instanced = true; }
-        }
-        public Material[] materials
-        {
-            get { Instance(); return (Material[])shared.Clone(); }
-            set { sharedMaterials = value; instanced = true; }
         }
         void Instance()
         {

@@ -5,8 +5,6 @@ namespace UnityEngine
     {
         public static int width { get; private set; } = 960;
         public static int height { get; private set; } = 640;
-        public static bool fullScreen { get; set; }
-        public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
     }
 
 

@@ -62,7 +62,6 @@ namespace UnityEngine
         }
 
         public bool isDone { get { return done; } }
-        public float progress { get { return done ? 1f : total > 0 ? (float)received / total : 0f; } }
         public string error { get { return done ? m_Error : null; } }
         public byte[] bytes { get { return done && data != null ? data : new byte[0]; } }
         public string text
