@@ -14,11 +14,7 @@ public class BackpackTests
     /// <summary>A new player from the start to the scene list: guest login offline, skip the intro, choose the hero.</summary>
     static void ToSceneList(string data = null)
     {
-        Game.Start(data: data);
-        Game.Click("guestBtn", 3);
-        Game.Click("jumpBtn", 3);
-        Game.Click("makegirlbuttongameObject", 5);
-        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
+        Game.NewPlayer(data: data);
     }
 
     static void Give(params PropInfo[] props)

@@ -9,23 +9,11 @@ using Xunit;
 /// <summary>Daily sign-in, rank, settings and the back key, help and rules, from the start.</summary>
 public class DailyTests
 {
-    /// <summary>A new player from the start to the scene list: guest login, skip the intro, choose the hero.</summary>
-    static string NewPlayer(int port)
-    {
-        string data = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
-        Game.Start(port, data);
-        Game.Click("guestBtn", 3);
-        Game.Click("jumpBtn", 3);
-        Game.Click("makegirlbuttongameObject", 5);
-        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
-        return data;
-    }
-
     /// <summary>A player who has won the first levels comes back: the game is closed and started again
     /// on the same data, guest login, scene list without the tutorial.</summary>
     static string ReturningPlayer(int port = 1, int levelsWon = 1)
     {
-        string data = NewPlayer(port);
+        string data = Game.NewPlayer(port);
         for (int level = 1; level <= levelsWon; level++)
         {
             // What a first win stores, as the game over rules do it.
@@ -35,17 +23,10 @@ public class DailyTests
             DataManager.instance.UpdataPlayerSceneLevel(level);
         }
         DataManager.instance.UpdatePlayerInfo(false);
-        Restart(data, port);
+        Game.Restart(data, port);
         Game.Run(2);
         Assert.Null(Game.Window(WindowType.guideForbidPanel));
         return data;
-    }
-
-    static void Restart(string data, int port = 1)
-    {
-        Game.Start(port, data);
-        Game.Click("guestBtn", 1);
-        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 30);
     }
 
     static void Back()
@@ -257,7 +238,7 @@ public class DailyTests
         Assert.Null(Game.Window(WindowType.setting));
 
         // Music stays off after a restart, though sound is on.
-        Restart(data);
+        Game.Restart(data);
         Assert.False(DataManager.playerData.settingModel.music);
         Assert.False(MusicPlaying());
         Game.Click("SettingBtnContainer/SettingBtn", 1);
@@ -270,7 +251,7 @@ public class DailyTests
         Assert.True(DataManager.playerData.settingModel.music);
         Assert.True(MusicPlaying());
 
-        Restart(data);
+        Game.Restart(data);
         Assert.True(DataManager.playerData.settingModel.music);
         Assert.False(DataManager.playerData.settingModel.sound);
     }
@@ -303,7 +284,7 @@ public class DailyTests
         string data = ReturningPlayer();
         // A build that exits by itself ships this setting in its prefs.
         PlayerPrefs.SetInt("isExistSelf", 1);
-        Restart(data);
+        Game.Restart(data);
         Back();
         Assert.NotNull(Game.Window(WindowType.setting));
         Assert.False(Application.isQuitting);

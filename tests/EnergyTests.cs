@@ -8,31 +8,17 @@ public class EnergyTests
 {
     const long ONE = EnergySystem.ONE_POWER_VALUE;
 
-    /// <summary>A new player from the start to the scene list: guest login, skip the intro, choose the hero.</summary>
-    static string NewPlayer()
-    {
-        string data = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
-        Game.Start(1, data);
-        Game.Click("guestBtn", 3);
-        Game.Click("jumpBtn", 3);
-        Game.Click("makegirlbuttongameObject", 5);
-        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
-        return data;
-    }
-
     /// <summary>A player past the first level, with the given energy (in points, now) and store change, at the scene list again.</summary>
     static void Returning(int points, Action change = null)
     {
-        string data = NewPlayer();
+        string data = Game.NewPlayer();
         DataManager.instance.UpdateLevelInfo(SceneType.PASTORALISM, 1, 1, 1000, true);
         DataManager.playerData.starCount += 1;
         DataManager.instance.UpdataPlayerSceneLevel(1);
         SetEnergy(points * ONE, 0);
         if (change != null) change();
         DataManager.instance.UpdatePlayerInfo(false);
-        Game.Start(1, data);
-        Game.Click("guestBtn", 5);
-        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
+        Game.Restart(data);
     }
 
     static void SetEnergy(long energy, long msAgo)
@@ -70,7 +56,7 @@ public class EnergyTests
     public void EnteringALevelSpendsFiveAndTooLittleOpensThePowerWindowWithABottleOrABuy()
     {
         // The guide leads a new player into the first level: 30 points, 5 spent.
-        NewPlayer();
+        Game.NewPlayer();
         Assert.Equal("30/30", List().powerLabel.text);
         for (int i = 0; i < 3; i++)
         {
@@ -131,7 +117,7 @@ public class EnergyTests
     [Fact]
     public void EnergyRecoversAPointEverySixMinutesUpToTheMaxAndTheListShowsIt()
     {
-        NewPlayer();
+        Game.NewPlayer();
         // 10 points, 2.5 points of time ago: 12 now, the next point in 180 s; the list ticks each second.
         SetEnergy(10 * ONE, 5 * ONE / 2);
         Game.Run(1.5);

@@ -27,10 +27,36 @@ public static class Game
     {
         EngineLoop.Reset();
         ResetStatics();
-        data = data ?? Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+        data = data ?? NewData();
         PlayerPrefs.filePath = Path.Combine(data, "PlayerPrefs.txt");
         Player.Start(Path.Combine(Root, "Assets"), data, "127.0.0.1:" + port);
         RunUntil(() => Window(WindowType.login) != null, 60);
+    }
+
+    public static string NewData()
+    {
+        return Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+    }
+
+    /// <summary>A new player from the start to the scene list: guest login, skip the intro, choose
+    /// the hero. Returns the data folder.</summary>
+    public static string NewPlayer(int port = 1, string data = null)
+    {
+        data = data ?? NewData();
+        Start(port, data);
+        Click("guestBtn", 3);
+        Click("jumpBtn", 3);
+        Click("makegirlbuttongameObject", 5);
+        RunUntil(() => Window(WindowType.sceneLevel) != null, 10);
+        return data;
+    }
+
+    /// <summary>The game closed and started again on the same data: guest login to the scene list.</summary>
+    public static void Restart(string data, int port = 1)
+    {
+        Start(port, data);
+        Click("guestBtn", 5);
+        RunUntil(() => Window(WindowType.sceneLevel) != null, 30);
     }
 
     /// <summary>Puts the game's static fields back as a new process has them.</summary>

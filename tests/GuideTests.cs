@@ -105,9 +105,7 @@ public class GuideTests
         Assert.Null(Game.Window(WindowType.finger));
         Assert.True(DataManager.uiModel.sceneLevelModel[SceneType.PASTORALISM][0].startCount > 0);
 
-        Game.Start(1, data);
-        Game.Click("guestBtn", 5);
-        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
+        Game.Restart(data);
         Game.Run(3);
         Assert.Null(Game.Window(WindowType.guideForbidPanel));
         Assert.Null(Game.Window(WindowType.finger));
@@ -193,9 +191,7 @@ public class GuideTests
         ChooseHero();
         Won(SceneType.PASTORALISM, 1, 1);
         DataManager.instance.UpdatePlayerInfo(false);
-        Game.Start(1, data);
-        Game.Click("guestBtn", 5);
-        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
+        Game.Restart(data);
         Assert.Null(Game.Window(WindowType.guideForbidPanel));
         for (int i = 0; i < 3 && Game.Window(WindowType.checkPoint) == null; i++)
         {

@@ -6,33 +6,14 @@ using Xunit;
 /// <summary>Scene list, level list with stars and locks, unlocking a scene, star rewards.</summary>
 public class LevelsTests
 {
-    /// <summary>A new player from the start to the scene list: guest login, skip the intro, choose the hero.</summary>
-    static string NewPlayer()
-    {
-        string data = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
-        Game.Start(1, data);
-        Game.Click("guestBtn", 3);
-        Game.Click("jumpBtn", 3);
-        Game.Click("makegirlbuttongameObject", 5);
-        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
-        return data;
-    }
-
     /// <summary>A player who has made the given progress, started again from the local store to the scene list.</summary>
     static string Returning(Action progress)
     {
-        string data = NewPlayer();
+        string data = Game.NewPlayer();
         progress();
         DataManager.instance.UpdatePlayerInfo(false);
-        Restart(data);
+        Game.Restart(data);
         return data;
-    }
-
-    static void Restart(string data)
-    {
-        Game.Start(1, data);
-        Game.Click("guestBtn", 5);
-        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
     }
 
     /// <summary>What a first win of a level stores, as the game over rules do it.</summary>
@@ -95,7 +76,7 @@ public class LevelsTests
     [Fact]
     public void NewPlayerSeesTheThreeScenesAndEntersTheFirstLevel()
     {
-        NewPlayer();
+        Game.NewPlayer();
         Assert.False(Card(0).FindChild("Lock").gameObject.activeSelf);
         Assert.Equal("0/6", Text(Card(0), "Value"));
         for (int scene = 1; scene <= 2; scene++)
@@ -138,7 +119,7 @@ public class LevelsTests
     [Fact]
     public void LockedSceneAsksForRechargeAndStaysLockedUnpaid()
     {
-        NewPlayer();
+        Game.NewPlayer();
         Swipe(0, -300);
         Assert.Null(Game.Window(WindowType.TORVORIXRecharge));
         Assert.False(Card(0).FindChild("Title").gameObject.activeSelf);
@@ -168,7 +149,7 @@ public class LevelsTests
         Assert.Null(Game.Window(WindowType.TORVORIXRecharge));
         Assert.True(DataManager.sceneLevelData.sceneData[1].isOpen);
         Assert.False(Card(1).FindChild("Lock").gameObject.activeSelf);
-        Restart(data);
+        Game.Restart(data);
         Assert.True(DataManager.sceneLevelData.sceneData[1].isOpen);
         OpenScene(1);
         Assert.Equal("MissionIcon", Level(1).FindChild("Box").GetComponent<UISprite>().spriteName);
@@ -194,7 +175,7 @@ public class LevelsTests
     [Fact]
     public void StarRewardPaysOnlyWithEnoughStarsThenMovesToTheNext()
     {
-        NewPlayer();
+        Game.NewPlayer();
         Game.Click("StarRewardBtn", 2);
         Assert.Contains("(0/3)", Player.Screen());
         Game.Click("AwardStar(Clone)/btn/Btn", 2);
@@ -212,7 +193,7 @@ public class LevelsTests
         Assert.Equal(2, PropTool.getPropNum(4007));
         Assert.Equal("3/6", Game.Window(WindowType.sceneLevel).GetComponent<SelectLevelHandler>().starLabel.text);
 
-        Restart(data);
+        Game.Restart(data);
         Assert.Equal(1, DataManager.playerData.getStarRewardTimes);
         Assert.Equal(2, PropTool.getPropNum(4000));
     }

@@ -11,12 +11,7 @@ public class PlayTests
     /// the local store to the scene list.</summary>
     static string Returning(Action progress = null)
     {
-        string data = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
-        Game.Start(1, data);
-        Game.Click("guestBtn", 3);
-        Game.Click("jumpBtn", 3);
-        Game.Click("makegirlbuttongameObject", 5);
-        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
+        string data = Game.NewPlayer();
         DataManager.playerData.sceneType = SceneType.PASTORALISM;
         DataManager.playerData.level = 1;
         DataManager.instance.UpdateLevelInfo(SceneType.PASTORALISM, 1, 1, 1000, true);
@@ -24,9 +19,7 @@ public class PlayTests
         DataManager.instance.UpdataPlayerSceneLevel(1);
         if (progress != null) progress();
         DataManager.instance.UpdatePlayerInfo(false);
-        Game.Start(1, data);
-        Game.Click("guestBtn", 5);
-        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
+        Game.Restart(data);
         return data;
     }
 
@@ -99,9 +92,7 @@ public class PlayTests
         Assert.Null(Game.Window(WindowType.senceBottom));
 
         // The progress is in the local store.
-        Game.Start(1, data);
-        Game.Click("guestBtn", 5);
-        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
+        Game.Restart(data);
         Assert.Equal(stars, DataManager.uiModel.sceneLevelModel[SceneType.DUNGEON][0].startCount);
         Assert.True(DataManager.uiModel.sceneLevelModel[SceneType.DUNGEON][1].isOpen);
         Assert.Equal(coins + paid, PropTool.getPropNum(9002));

@@ -10,11 +10,7 @@ public class ShopTests
     static ShopHandler OpenShop(int silver = 0, int gold = 0, int port = 1)
     {
         ServerManager.isNet = true;
-        Game.Start(port);
-        Game.Click("guestBtn", 3);
-        Game.Click("jumpBtn", 3);
-        Game.Click("makegirlbuttongameObject", 5);
-        Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 10);
+        Game.NewPlayer(port);
         DataManager.playerData.silverCoinCount = silver;
         DataManager.playerData.goldCoinCount = gold;
         Game.Click("ShopBtn", 3);

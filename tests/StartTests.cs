@@ -11,7 +11,7 @@ public class StartTests
     }
 
     [Fact]
-    public void OnlineStartTakesServerListAndLoginGetsSessionAndData()
+    public void OnlineStartTakesTheServerListFromTheStandIn()
     {
         int port;
         using (System.Diagnostics.Process server = Game.StartServer(out port))

@@ -21,13 +21,6 @@ public class UIInput : MonoBehaviour
     public string text
     {
         get { return label != null ? label.text : ""; }
-        set
-        {
-            if (label == null) return;
-            string t = value ?? "";
-            if (maxChars > 0 && t.Length > maxChars) t = t.Substring(0, maxChars);
-            label.text = t;
-        }
     }
 
     /// <summary>Whether typed text goes here (see UICamera.selectedObject).</summary>

@@ -8,8 +8,8 @@ namespace UnityEngine
 
     public class AnimationClip : Object
     {
-        public float length { get; set; } = 1f;
-        public WrapMode wrapMode { get; set; }
+        public float length { get; } = 1f;
+        public WrapMode wrapMode { get; }
     }
 
     public class AnimationState
@@ -41,7 +41,7 @@ namespace UnityEngine
         List<string> clipNames = new List<string>();
         List<AnimationClip> clips = new List<AnimationClip>();
         [System.NonSerialized] List<AnimationState> states;
-        public AnimationClip clip { get; set; }
+        public AnimationClip clip { get; }
         WrapMode m_WrapMode;
         // As in the engine, setting the animation's wrap mode sets every state's too.
         public WrapMode wrapMode { get { return m_WrapMode; } set { m_WrapMode = value; foreach (AnimationState s in States()) s.wrapMode = value; } }

@@ -10,7 +10,7 @@ namespace UnityEngine
         public static string dataPath { get; set; } = Path.Combine(baseDir, "Data");
         public static string persistentDataPath { get; set; } = Path.Combine(baseDir, "Persistent");
         public static string streamingAssetsPath { get; set; } = Path.Combine(baseDir, "StreamingAssets");
-        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
+        public static NetworkReachability internetReachability { get; } = NetworkReachability.ReachableViaLocalAreaNetwork;
         public static bool isQuitting { get; internal set; }
 
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
@@ -19,7 +19,7 @@ namespace UnityEngine
 
         public static void Quit() { isQuitting = true; }
 
-        // Loading a level: at the end of the frame every object not kept by DontDestroyOnLoad is destroyed, then the
+        // Loading a level: at the end of the frame every object is destroyed, then the
         // host's levelBuilder makes the level's objects (the engine player's part) and OnLevelWasLoaded is sent.
         public static Action<int> levelBuilder;
         public static int loadedLevel { get; internal set; }

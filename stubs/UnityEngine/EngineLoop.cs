@@ -80,7 +80,7 @@ namespace UnityEngine
             int index = Application.levelToLoad;
             Application.levelToLoad = -1;
             foreach (GameObject go in objects.ToArray())
-                if (go.transform.parent == null && !go.dontDestroyOnLoad && !go.isPrefab) DestroyNow(go);
+                if (go.transform.parent == null && !go.isPrefab) DestroyNow(go);
             pendingDestroy.Clear();
             Application.loadedLevel = index;
             if (Application.levelBuilder != null) Application.levelBuilder(index);

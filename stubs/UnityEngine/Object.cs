@@ -10,7 +10,6 @@ namespace UnityEngine
         int instanceId = ++nextId;
         string m_Name = "";
         internal bool isDestroyed;
-        internal bool dontDestroyOnLoad;
 
         public virtual string name { get { return m_Name; } set { m_Name = value ?? ""; } }
         public int GetInstanceID() { return instanceId; }
@@ -34,7 +33,6 @@ namespace UnityEngine
             Object o = (Object)MemberwiseClone();
             o.instanceId = ++nextId;
             o.isDestroyed = false;
-            o.dontDestroyOnLoad = false;
             return o;
         }
 

@@ -3,8 +3,8 @@ namespace UnityEngine
 {
     public static class Screen
     {
-        public static int width { get; private set; } = 960;
-        public static int height { get; private set; } = 640;
+        public static int width { get; } = 960;
+        public static int height { get; } = 640;
     }
 
 
