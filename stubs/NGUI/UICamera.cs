@@ -8,7 +8,6 @@ public class UICamera : MonoBehaviour
     {
         public Vector2 delta;
         public Vector2 totalDelta;
-        public GameObject current;
         public GameObject pressed;
     }
 
@@ -55,7 +54,6 @@ public class UICamera : MonoBehaviour
         if (!IsTouchable(go)) return false;
         if (mTouch.pressed != null) Release();
         mTouch.pressed = go;
-        mTouch.current = go;
         mTouch.delta = Vector2.zero;
         mTouch.totalDelta = Vector2.zero;
         selectedObject = go;
@@ -96,7 +94,6 @@ public class UICamera : MonoBehaviour
             }
         }
         mTouch.pressed = null;
-        mTouch.current = null;
     }
 
     /// <summary>A tap on the object: Press then Release. False when the object can't be touched.</summary>

@@ -9,14 +9,12 @@ public class UIEventListener : MonoBehaviour
 
     [System.NonSerialized] public VoidDelegate onClick;
     [System.NonSerialized] public VoidDelegate onDoubleClick;
-    [System.NonSerialized] public BoolDelegate onHover;
     [System.NonSerialized] public BoolDelegate onPress;
     [System.NonSerialized] public BoolDelegate onSelect;
     [System.NonSerialized] public VectorDelegate onDrag;
 
     void OnClick() { if (onClick != null) onClick(gameObject); }
     void OnDoubleClick() { if (onDoubleClick != null) onDoubleClick(gameObject); }
-    void OnHover(bool isOver) { if (onHover != null) onHover(gameObject, isOver); }
     void OnPress(bool isPressed) { if (onPress != null) onPress(gameObject, isPressed); }
     void OnSelect(bool selected) { if (onSelect != null) onSelect(gameObject, selected); }
     void OnDrag(Vector2 delta) { if (onDrag != null) onDrag(gameObject, delta); }

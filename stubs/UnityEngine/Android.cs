@@ -16,9 +16,8 @@ namespace UnityEngine
         public static string loginAccount = "sdk_account";
 
         static readonly List<KeyValuePair<string, string>> pending = new List<KeyValuePair<string, string>>();
-        readonly string className;
 
-        public AndroidJavaObject(string className, params object[] args) { this.className = className; }
+        public AndroidJavaObject(string className, params object[] args) { }
 
         public void CallStatic(string methodName, params object[] args) { Handle(methodName, args); }
         public void Dispose() { }

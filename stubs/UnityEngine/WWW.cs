@@ -14,7 +14,6 @@ namespace UnityEngine
         byte[] data;
         string m_Error;
         volatile bool done;
-        long received, total = -1;
 
         public string url { get; private set; }
 
@@ -44,11 +43,10 @@ namespace UnityEngine
                 using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
                 using (Stream s = resp.GetResponseStream())
                 {
-                    total = resp.ContentLength;
                     MemoryStream ms = new MemoryStream();
                     byte[] buf = new byte[16384];
                     int n;
-                    while ((n = s.Read(buf, 0, buf.Length)) > 0) { ms.Write(buf, 0, n); received += n; }
+                    while ((n = s.Read(buf, 0, buf.Length)) > 0) ms.Write(buf, 0, n);
                     data = ms.ToArray();
                 }
             }
