@@ -86,6 +86,12 @@ public class CameraTool : MonoBehaviour
             Refresh();
         }
         lastDistance = distance;
+        // 引导要求的缩放 (signState 1) 完成
+        if (signState == 1)
+        {
+            signState = 0;
+            HMessage.BroadcastMessage("sign_step_done", null);
+        }
     }
 
     void Refresh()

@@ -345,7 +345,7 @@ public class DailyTests
     [Fact]
     public void BackKeyInALevelPausesReturnsToTheGameAndLeaves()
     {
-        ReturningPlayer(1, 2);
+        ReturningPlayer(1, 9);
         // The second scene (no tutorial there): scroll to it, unlock it, open it, take its first level.
         Transform scene = Game.Window(WindowType.sceneLevel).GetComponent<SelectLevelHandler>().getSenceTransforms()[1];
         for (int i = 0; i < 4 && Game.Window(WindowType.checkPoint) == null; i++)

@@ -228,4 +228,111 @@ public class GuideTests
         Assert.Null(Game.Window(WindowType.guideTips));
         Assert.True(DataManager.uiModel.sceneLevelModel[SceneType.PASTORALISM][1].startCount > 0);
     }
+
+    /// <summary>Presses the prop's item in the bar under the map.</summary>
+    static void UseProp(GoodsType type)
+    {
+        foreach (Transform item in Player.Find("activeMineCtl/bottomItems").transform)
+            if (item.FindChild("ScaleGroup1/Icon").GetComponent<UISprite>().spriteName == PropTool.getPngUrl((int)type))
+                UICamera.Click(item.FindChild("BackGroud").gameObject);
+        Game.Run(1);
+    }
+
+    /// <summary>A new player who has won the levels before the given one of the first scene starts it.</summary>
+    static string StartLevel(int level)
+    {
+        string data = NewPlayerAtIntro();
+        ChooseHero();
+        for (int i = 1; i < level; i++)
+            Won(SceneType.PASTORALISM, i, 1);
+        DataManager.instance.UpdatePlayerInfo(false);
+        Game.Restart(data);
+        EnterLevel(level);
+        return data;
+    }
+
+    /// <summary>From the scene list: the first scene, the level and its start.</summary>
+    static void EnterLevel(int level)
+    {
+        for (int i = 0; i < 3 && Game.Window(WindowType.checkPoint) == null; i++)
+        {
+            UICamera.Click(Game.Window(WindowType.sceneLevel).GetComponent<SelectLevelHandler>().getSenceTransforms()[0].FindChild("BackGroud").gameObject);
+            Game.Run(2);
+        }
+        UICamera.Click(Game.Window(WindowType.checkPoint).GetComponent<CheckPointHandler>().checkPoints.transform.FindChild("Panel").GetChild(0).GetChild(level - 1).FindChild("Box").gameObject);
+        Game.Run(2);
+        Game.Click("RulePanel(Clone)/startGame/startGameBtn", 5);
+    }
+
+    [Fact]
+    public void ThirdLevelGuidePicksUpSpearsMarksMinesAndOpensTheSafeBoxes()
+    {
+        StartLevel(3);
+        WaitTip("NEW_GUIDE_TIPS3_1");
+        Assert.Equal(new Point(5, 0), PlayerSignManager.clickMust);
+        Tap(new Point(5, 0), false, 3);
+        Assert.Equal(2, PropTool.getPropNum((int)GoodsType.PROP_SPEAR));
+        Game.RunUntil(GuideHasTarget, 5);
+        ClickGuide(1);
+        Assert.Equal(new Point(4, 2), PlayerSignManager.clickMust);
+        Tap(new Point(4, 2), false, 3);
+        Assert.Equal(GoodsType.NONE, MapTool.GetMapPointProp(new Point(4, 2)));
+        WaitTip("NEW_GUIDE_TIPS3_2");
+        Tap(new Point(8, 8));
+        WaitTip("NEW_GUIDE_TIPS3_3");
+        Tap(new Point(3, 2), true, 2);
+        WaitTip("NEW_GUIDE_TIPS3_4");
+        // A tap where the guide asks for a long press: the step waits.
+        Tap(new Point(4, 4), false, 2);
+        Assert.Equal(new Point(4, 4), PlayerSignManager.clickMust);
+        Tap(new Point(4, 4), true, 2);
+        Assert.Equal(GoodsActionType.Marked, GoodsAt(new Point(4, 4)).lastState);
+        WaitTip("NEW_GUIDE_TIPS3_5");
+        Tap(new Point(8, 8));
+        WaitTip("NEW_GUIDE_TIPS3_6");
+        Tap(new Point(3, 3), false, 3);
+        Tap(new Point(3, 4), false, 3);
+        Assert.Null(GoodsAt(new Point(3, 4)));
+        WaitTip("NEW_GUIDE_TIPS3_7");
+        Tap(new Point(8, 8));
+        WaitTip("NEW_GUIDE_TIPS3_8");
+        Game.RunUntil(GuideHasTarget, 5);
+        ClickGuide(1);
+        WaitTip("NEW_GUIDE_TIPS3_9");
+        Game.Run(4);
+        Assert.Null(PlayerSignManager.clickMust);
+
+        // The guide is over, its help open; closed, the last spear clears the mine on the road and
+        // the companion goes out.
+        Assert.NotNull(Game.Window(WindowType.help));
+        Game.Click("HelpPanel(Clone)/close", 1);
+        UseProp(GoodsType.PROP_SPEAR);
+        Tap(new Point(7, 4), false, 3);
+        Game.RunUntil(() => Game.Window(WindowType.passPanel) != null, 20);
+        Assert.True(DataManager.uiModel.sceneLevelModel[SceneType.PASTORALISM][2].startCount > 0);
+    }
+
+    [Fact]
+    public void SeventhLevelTipHoldsTheMapUntilClosedAndIsNotShownOnceWon()
+    {
+        string data = StartLevel(7);
+        Game.RunUntil(() => Game.Window(WindowType.tips) != null, 5);
+        Assert.Contains(LanguageResources.get("NEW_GUIDE_TIPS7_1"), Player.Screen());
+        Point hero = GameLogic.instance.roleManager.mRole.point;
+        Tap(new Point(1, 3), false, 2);
+        Assert.Equal(hero, GameLogic.instance.roleManager.mRole.point);
+
+        Game.Click("Tips(Clone)/btnsSprite/btn1Sprite/Btn", 1);
+        Assert.Null(PlayerSignManager.clickMust);
+        UseProp(GoodsType.PROP_SPEAR);
+        Tap(new Point(3, 4), false, 3);
+        Game.RunUntil(() => Game.Window(WindowType.passPanel) != null, 20);
+        Assert.True(DataManager.uiModel.sceneLevelModel[SceneType.PASTORALISM][6].startCount > 0);
+
+        Game.Restart(data);
+        EnterLevel(7);
+        Game.Run(2);
+        Assert.Null(Game.Window(WindowType.tips));
+        Assert.Null(PlayerSignManager.clickMust);
+    }
 }

@@ -78,7 +78,7 @@ public class LevelsTests
     {
         Game.NewPlayer();
         Assert.False(Card(0).FindChild("Lock").gameObject.activeSelf);
-        Assert.Equal("0/6", Text(Card(0), "Value"));
+        Assert.Equal("0/27", Text(Card(0), "Value"));
         for (int scene = 1; scene <= 2; scene++)
         {
             Assert.True(Card(scene).FindChild("Lock").gameObject.activeSelf);
@@ -104,8 +104,8 @@ public class LevelsTests
     {
         Returning(() => Won(SceneType.PASTORALISM, 1, 2));
         Assert.Null(Game.Window(WindowType.guideForbidPanel));
-        Assert.Equal("2/6", Text(Card(0), "Value"));
-        Assert.Equal("需要1颗星", Text(Card(1), "NeedStar"));
+        Assert.Equal("2/27", Text(Card(0), "Value"));
+        Assert.Equal("请先完成上一个场景", Text(Card(1), "NeedStar"));
 
         OpenScene(0);
         Assert.True(Level(1).FindChild("Star2").gameObject.activeSelf);
@@ -139,12 +139,12 @@ public class LevelsTests
     public void SceneOpensWithItsStarsOnceThePreviousSceneIsDone()
     {
         // The last level of the first scene bought open, no stars yet: too few stars, so a recharge.
-        Returning(() => DataManager.instance.UnLockLevel(SceneType.PASTORALISM, 2));
+        Returning(() => DataManager.instance.UnLockLevel(SceneType.PASTORALISM, 9));
         OpenScene(1);
         Assert.NotNull(Game.Window(WindowType.TORVORIXRecharge));
         Assert.False(DataManager.sceneLevelData.sceneData[1].isOpen);
 
-        string data = Returning(() => Won(SceneType.PASTORALISM, 1, 1));
+        string data = Returning(() => { Won(SceneType.PASTORALISM, 1, 1); DataManager.instance.UnLockLevel(SceneType.PASTORALISM, 9); });
         OpenScene(1);
         Assert.Null(Game.Window(WindowType.TORVORIXRecharge));
         Assert.True(DataManager.sceneLevelData.sceneData[1].isOpen);

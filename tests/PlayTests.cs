@@ -17,6 +17,8 @@ public class PlayTests
         DataManager.instance.UpdateLevelInfo(SceneType.PASTORALISM, 1, 1, 1000, true);
         DataManager.playerData.starCount += 1;
         DataManager.instance.UpdataPlayerSceneLevel(1);
+        // The second scene opens once the first scene's last level is open.
+        DataManager.instance.UnLockLevel(SceneType.PASTORALISM, 9);
         if (progress != null) progress();
         DataManager.instance.UpdatePlayerInfo(false);
         Game.Restart(data);

@@ -1,5 +1,4 @@
 // Part of the engine stand-in (UnityEngine): Component and Behaviour.
-using System;
 
 namespace UnityEngine
 {

@@ -1,4 +1,4 @@
-// Part of the engine stand-in (UnityEngine): Screen, sized by the host.
+// Part of the engine stand-in (UnityEngine): Screen, of a fixed size.
 namespace UnityEngine
 {
     public static class Screen
