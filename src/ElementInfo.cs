@@ -8,10 +8,6 @@ public class ElementInfo
     public int prop;
     public string propProperty;
 
-    public ElementInfo()
-    {
-    }
-
     public ElementInfo(int terrain, int box, int prop, string propProperty)
     {
         this.terrain = terrain;

@@ -204,7 +204,7 @@ class GameServer
 					// An account's code stays the same, also after a restart: HandlerMessage renews a lost session
 					// (SESSION_NOT_FOUND) by logging in again and sends the request again with the code it had.
 					string code = BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(accountKey))).Replace("-", "").ToLower();
-					p = new Player { userId = nextUserId++, account = account, authorizationCode = code };
+					p = new Player { userId = nextUserId++, authorizationCode = code };
 					accounts[accountKey] = p;
 					players[p.userId] = p;
 					codes[p.authorizationCode] = p;

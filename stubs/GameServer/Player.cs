@@ -13,7 +13,6 @@ class Player
 	static readonly string[] LEVEL_HIGHS = { "high_score", "high_game_time" };
 
 	public long userId;
-	public string account;
 	public string authorizationCode;
 
 	public Dictionary<string, JsonData> profile = new Dictionary<string, JsonData>();
