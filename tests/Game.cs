@@ -59,6 +59,16 @@ public static class Game
         RunUntil(() => Window(WindowType.sceneLevel) != null, 30);
     }
 
+    /// <summary>What a first win of a level stores, as the game over rules do it.</summary>
+    public static void Won(SceneType scene, int level, int stars)
+    {
+        DataManager.playerData.sceneType = scene;
+        DataManager.playerData.level = level;
+        DataManager.instance.UpdateLevelInfo(scene, level, stars, 1000, true);
+        DataManager.playerData.starCount += stars;
+        DataManager.instance.UpdataPlayerSceneLevel(level);
+    }
+
     /// <summary>Puts the game's static fields back as a new process has them.</summary>
     static void ResetStatics()
     {

@@ -174,22 +174,12 @@ public class GuideTests
         Assert.Equal(GoodsType.NONE, MapTool.GetMapPointProp(box));
     }
 
-    /// <summary>What a first win of a level stores, as the game over rules do it.</summary>
-    static void Won(SceneType scene, int level, int stars)
-    {
-        DataManager.playerData.sceneType = scene;
-        DataManager.playerData.level = level;
-        DataManager.instance.UpdateLevelInfo(scene, level, stars, 1000, true);
-        DataManager.playerData.starCount += stars;
-        DataManager.instance.UpdataPlayerSceneLevel(level);
-    }
-
     [Fact]
     public void SecondLevelGuidePicksUpTheSpearAndClearsTheWay()
     {
         string data = NewPlayerAtIntro();
         ChooseHero();
-        Won(SceneType.PASTORALISM, 1, 1);
+        Game.Won(SceneType.PASTORALISM, 1, 1);
         DataManager.instance.UpdatePlayerInfo(false);
         Game.Restart(data);
         Assert.Null(Game.Window(WindowType.guideForbidPanel));
@@ -244,7 +234,7 @@ public class GuideTests
         string data = NewPlayerAtIntro();
         ChooseHero();
         for (int i = 1; i < level; i++)
-            Won(SceneType.PASTORALISM, i, 1);
+            Game.Won(SceneType.PASTORALISM, i, 1);
         DataManager.instance.UpdatePlayerInfo(false);
         Game.Restart(data);
         EnterLevel(level);

@@ -16,16 +16,6 @@ public class LevelsTests
         return data;
     }
 
-    /// <summary>What a first win of a level stores, as the game over rules do it.</summary>
-    static void Won(SceneType scene, int level, int stars)
-    {
-        DataManager.playerData.sceneType = scene;
-        DataManager.playerData.level = level;
-        DataManager.instance.UpdateLevelInfo(scene, level, stars, 1000, true);
-        DataManager.playerData.starCount += stars;
-        DataManager.instance.UpdataPlayerSceneLevel(level);
-    }
-
     static Transform Card(int scene)
     {
         return Game.Window(WindowType.sceneLevel).GetComponent<SelectLevelHandler>().getSenceTransforms()[scene];
@@ -102,7 +92,7 @@ public class LevelsTests
     [Fact]
     public void WonLevelReadFromTheStoreShowsItsStarsAndOpensTheNextLevel()
     {
-        Returning(() => Won(SceneType.PASTORALISM, 1, 2));
+        Returning(() => Game.Won(SceneType.PASTORALISM, 1, 2));
         Assert.Null(Game.Window(WindowType.guideForbidPanel));
         Assert.Equal("2/27", Text(Card(0), "Value"));
         Assert.Equal("请先完成上一个场景", Text(Card(1), "NeedStar"));
@@ -144,7 +134,7 @@ public class LevelsTests
         Assert.NotNull(Game.Window(WindowType.TORVORIXRecharge));
         Assert.False(DataManager.sceneLevelData.sceneData[1].isOpen);
 
-        string data = Returning(() => { Won(SceneType.PASTORALISM, 1, 1); DataManager.instance.UnLockLevel(SceneType.PASTORALISM, 9); });
+        string data = Returning(() => { Game.Won(SceneType.PASTORALISM, 1, 1); DataManager.instance.UnLockLevel(SceneType.PASTORALISM, 9); });
         OpenScene(1);
         Assert.Null(Game.Window(WindowType.TORVORIXRecharge));
         Assert.True(DataManager.sceneLevelData.sceneData[1].isOpen);
@@ -160,9 +150,9 @@ public class LevelsTests
     {
         Returning(() =>
         {
-            Won(SceneType.PASTORALISM, 1, 1);
+            Game.Won(SceneType.PASTORALISM, 1, 1);
             DataManager.instance.UnLockScene(1);
-            Won(SceneType.DUNGEON, 1, 1);
+            Game.Won(SceneType.DUNGEON, 1, 1);
             // A level of the first scene played again last.
             DataManager.playerData.sceneType = SceneType.PASTORALISM;
         });
@@ -183,7 +173,7 @@ public class LevelsTests
         Assert.Equal(0, DataManager.playerData.getStarRewardTimes);
         Assert.Equal(0, PropTool.getPropNum(4000));
 
-        string data = Returning(() => Won(SceneType.PASTORALISM, 1, 3));
+        string data = Returning(() => Game.Won(SceneType.PASTORALISM, 1, 3));
         Game.Click("StarRewardBtn", 2);
         Assert.Contains("(3/3)", Player.Screen());
         Game.Click("AwardStar(Clone)/btn/Btn", 5);
