@@ -226,21 +226,19 @@ public class PlayTests
         Returning();
         Enter(1, 1);
         Game.Run(2);
-        // A box the hero can reach, with a key hidden under it as the map maker hides props.
-        Role hero = GameLogic.instance.roleManager.mRole;
+        // A shut box with a key hidden under it as the map maker hides props. The hero's hit is
+        // made at once, so the boxes still opening one another from the entrance can't reach it first.
         Point box = null;
         for (int y = 0; y < 9 && box == null; y++)
             for (int x = 0; x < 9 && box == null; x++)
             {
                 ElementInfo cell = DataManager.mapData.elementInfo[x, y];
-                if (cell.box == (int)GoodsType.BOX_BOX && cell.prop == -1
-                    && MapTool.GetAroundPointUDLRGoodsPoints(new Point(x, y), DataManager.walkAbleFlags).Exists(p => hero.CheckCanMoveTo(p) > 0))
-                    box = new Point(x, y);
+                if (cell.box == (int)GoodsType.BOX_BOX && cell.prop == -1) box = new Point(x, y);
             }
         DataManager.mapData.elementInfo[box.x, box.y].prop = (int)GoodsType.PROP_KEY;
         int score = GameLogic.instance.gameOverManager.taskData.allScore;
 
-        Tap(box.x, box.y, 4);
+        GameLogic.instance.goodsManager.AttackGoods(box, BornWay.hit);
         Assert.Equal(-1, DataManager.mapData.elementInfo[box.x, box.y].box);
         Assert.True(GameLogic.instance.gameOverManager.taskData.allScore > score);
         Goods key = DataManager.allGoods[MapTool.GetPTI(box)].GetComponent<Goods>();
