@@ -62,6 +62,7 @@ public class PlayTests
         {
             if (GameLogic.instance.gameOverManager.isGameOver) return;
             ElementInfo cell = DataManager.mapData.elementInfo[p.x, p.y];
+            CloseFirstSeen();
             if (cell.box != -1 || cell.prop != -1) Tap(p.x, p.y, 4);
         }
     }
@@ -74,7 +75,7 @@ public class PlayTests
         Game.Run(5);
         int coins = PropTool.getPropNum(9002);
         OpenRoad();
-        Game.RunUntil(() => Game.Window(WindowType.passPanel) != null, 30);
+        for (int i = 0; i < 30 && Game.Window(WindowType.passPanel) == null; i++) { CloseFirstSeen(); Game.Run(1); }
         int stars = DataManager.uiModel.gameOverModel.starCount;
         Assert.InRange(stars, 1, 3);
         Assert.True(Player.Find("PassPanel(Clone)/Star_on" + stars).activeSelf);
@@ -131,6 +132,7 @@ public class PlayTests
         Assert.Contains(PropConstants.MAP[prop].name, Player.Screen());
         int held = PropTool.getPropNum(prop);
         Game.Click("DeadPanel(Clone)/UseBtnPanel/useBtn", 0.5);
+        File.AppendAllText("/tmp/dbg.txt", " prop=" + prop + " held=" + held + " now=" + PropTool.getPropNum(prop) + " HP=" + DataManager.playerData.HP + " t=" + Time.time + " over=" + GameLogic.instance.gameOverManager.isGameOver + " temp=" + string.Join(";", DataManager.BuyTempProp) + "\n");
         Assert.Equal(held - 1, PropTool.getPropNum(prop));
         Assert.Equal(1, DataManager.playerData.HP);
         Assert.False(GameLogic.instance.gameOverManager.isGameOver);
