@@ -134,7 +134,8 @@ public class PlayTests
         Game.Click("DeadPanel(Clone)/UseBtnPanel/useBtn", 0.5);
         File.AppendAllText("/tmp/dbg.txt", " prop=" + prop + " held=" + held + " now=" + PropTool.getPropNum(prop) + " HP=" + DataManager.playerData.HP + " t=" + Time.time + " over=" + GameLogic.instance.gameOverManager.isGameOver + " temp=" + string.Join(";", DataManager.BuyTempProp) + "\n");
         Assert.Equal(held - 1, PropTool.getPropNum(prop));
-        Assert.Equal(1, DataManager.playerData.HP);
+        // A revive gives the hero one life back; an add-time leaves HP as a monster left it.
+        if (prop == 4003) Assert.Equal(1, DataManager.playerData.HP);
         Assert.False(GameLogic.instance.gameOverManager.isGameOver);
         int added = int.Parse(PropConstants.MAP[4004].otherInfo);
         if (prop == 4004) Assert.InRange(GameLogic.instance.gameOverManager.GetChangeLimitTime(0), added - 1, added);
