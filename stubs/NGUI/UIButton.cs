@@ -3,8 +3,6 @@ using UnityEngine;
 
 public class UIButton : MonoBehaviour
 {
-    /// <summary>The object whose widget is tinted; this object when not set.</summary>
-    public GameObject tweenTarget;
     public Color hover = Color.white;
     public Color pressed = new Color(0.75f, 0.75f, 0.75f, 1f);
     public Color disabledColor = Color.grey;
@@ -56,8 +54,7 @@ public class UIButton : MonoBehaviour
         if (!mInit)
         {
             mInit = true;
-            GameObject target = tweenTarget != null ? tweenTarget : gameObject;
-            mWidget = target.GetComponent<UIWidget>();
+            mWidget = GetComponent<UIWidget>();
             mDefaultColor = mWidget != null ? mWidget.color : Color.white;
         }
         return mDefaultColor;

@@ -11,9 +11,8 @@ public class UIInput : MonoBehaviour
     public bool useLabelTextAtStart;
     /// <summary>Label colour while the field is selected.</summary>
     public Color activeColor = Color.white;
-    /// <summary>Gets functionName(text) on submit; this object when not set.</summary>
+    /// <summary>Gets OnSubmit(text) on submit; this object when not set.</summary>
     public GameObject eventReceiver;
-    public string functionName = "OnSubmit";
 
     [System.NonSerialized] private string mShownText;
     [System.NonSerialized] private Color mShownColor;
@@ -74,13 +73,13 @@ public class UIInput : MonoBehaviour
         }
     }
 
-    /// <summary>Ends typing: the field is deselected and the receiver gets functionName(text).</summary>
+    /// <summary>Ends typing: the field is deselected and the receiver gets OnSubmit(text).</summary>
     public void Submit()
     {
         string t = text;
         mShownText = null;
         selected = false;
         GameObject receiver = eventReceiver != null ? eventReceiver : gameObject;
-        if (!string.IsNullOrEmpty(functionName)) receiver.SendMessage(functionName, t, SendMessageOptions.DontRequireReceiver);
+        receiver.SendMessage("OnSubmit", t, SendMessageOptions.DontRequireReceiver);
     }
 }

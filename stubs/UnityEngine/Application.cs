@@ -22,7 +22,6 @@ namespace UnityEngine
         // Loading a level: at the end of the frame every object is destroyed, then the
         // host's levelBuilder makes the level's objects (the engine player's part) and OnLevelWasLoaded is sent.
         public static Action<int> levelBuilder;
-        public static int loadedLevel { get; internal set; }
         internal static int levelToLoad = -1;
         public static void LoadLevel(int index) { levelToLoad = index; }
     }

@@ -12,14 +12,12 @@ namespace UnityEngine
         public Shader shader { get; set; }
         public int renderQueue { get; set; } = 2000;
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
-        public Vector2 mainTextureOffset { get; set; }
-        public Vector2 mainTextureScale { get; set; } = Vector2.one;
         public void SetColor(string propertyName, Color c) { props[propertyName] = c; }
         public Color GetColor(string propertyName) { object v; return props.TryGetValue(propertyName, out v) && v is Color ? (Color)v : Color.white; }
         public void SetVector(string propertyName, Vector4 v4) { props[propertyName] = v4; }
         public void CopyPropertiesFromMaterial(Material m)
         {
-            shader = m.shader; renderQueue = m.renderQueue; mainTextureOffset = m.mainTextureOffset; mainTextureScale = m.mainTextureScale;
+            shader = m.shader; renderQueue = m.renderQueue;
             props.Clear();
             foreach (KeyValuePair<string, object> kv in m.props) props[kv.Key] = kv.Value;
         }
@@ -76,12 +74,9 @@ namespace UnityEngine
     {
         public AudioClip() { }
         public float length { get; set; }
-        public int samples { get; set; }
-        public int channels { get; set; } = 1;
-        public int frequency { get; set; } = 44100;
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
-            return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency, length = (float)lengthSamples / frequency };
+            return new AudioClip { name = name, length = (float)lengthSamples / frequency };
         }
     }
 }

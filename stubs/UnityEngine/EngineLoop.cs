@@ -82,7 +82,6 @@ namespace UnityEngine
             foreach (GameObject go in objects.ToArray())
                 if (go.transform.parent == null && !go.isPrefab) DestroyNow(go);
             pendingDestroy.Clear();
-            Application.loadedLevel = index;
             if (Application.levelBuilder != null) Application.levelBuilder(index);
             foreach (GameObject go in objects.ToArray())
                 if (go.activeInHierarchy) SendMessageTo(go, "OnLevelWasLoaded", index);

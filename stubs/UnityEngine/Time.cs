@@ -7,17 +7,15 @@ namespace UnityEngine
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
         public static float unscaledTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static float realtimeSinceStartup { get { return unscaledTime; } }
         public static int frameCount { get; private set; }
 
-        internal static void Reset() { time = deltaTime = unscaledTime = unscaledDeltaTime = 0f; frameCount = 0; m_TimeScale = 1f; }
+        internal static void Reset() { time = deltaTime = unscaledTime = 0f; frameCount = 0; m_TimeScale = 1f; }
 
         internal static void BeginFrame(float dt)
         {
             if (dt < 0f) dt = 0f;
             frameCount++;
-            unscaledDeltaTime = dt;
             unscaledTime += dt;
             deltaTime = dt * m_TimeScale;
             time += deltaTime;
