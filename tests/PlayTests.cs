@@ -132,7 +132,6 @@ public class PlayTests
         Assert.Contains(PropConstants.MAP[prop].name, Player.Screen());
         int held = PropTool.getPropNum(prop);
         Game.Click("DeadPanel(Clone)/UseBtnPanel/useBtn", 0.5);
-        File.AppendAllText("/tmp/dbg.txt", " prop=" + prop + " held=" + held + " now=" + PropTool.getPropNum(prop) + " HP=" + DataManager.playerData.HP + " t=" + Time.time + " over=" + GameLogic.instance.gameOverManager.isGameOver + " temp=" + string.Join(";", DataManager.BuyTempProp) + "\n");
         Assert.Equal(held - 1, PropTool.getPropNum(prop));
         // A revive gives the hero one life back; an add-time leaves HP as a monster left it.
         if (prop == 4003) Assert.Equal(1, DataManager.playerData.HP);
@@ -183,8 +182,20 @@ public class PlayTests
         Assert.Equal("1", BottomItem(4000).FindChild("ScaleGroup3/num").GetComponent<UILabel>().text);
         Assert.Equal(1, DataManagerTool.GetOwnPropCount(GoodsType.PROP_BOMB));
 
-        // A bomb thrown at a box far from the hero breaks the boxes around it.
+        // The spyglass looks into a box over a mine: the tap reaches the box, not the ground under it.
         Point target = null;
+        for (int y = 0; y < 9 && target == null; y++)
+            for (int x = 0; x < 9 && target == null; x++)
+                if (DataManager.mapData.elementInfo[x, y].box == (int)GoodsType.BOX_BOX && DataManager.mapData.elementInfo[x, y].prop == (int)GoodsType.ORGAN_BOMB) target = new Point(x, y);
+        int glasses = DataManagerTool.GetOwnPropCount(GoodsType.PROP_SIGHTGLASS);
+        UICamera.Click(BottomItem(4006).FindChild("BackGroud").gameObject);
+        Game.Run(0.5);
+        Tap(target.x, target.y, 0.5);
+        Assert.Equal(glasses - 1, DataManagerTool.GetOwnPropCount(GoodsType.PROP_SIGHTGLASS));
+        Assert.Equal(GoodsType.NONE, GameLogic.instance.playerUseProp);
+
+        // A bomb thrown at a box far from the hero breaks the boxes around it.
+        target = null;
         for (int y = 0; y < 9 && target == null; y++)
             for (int x = 0; x < 9 && target == null; x++)
                 if (DataManager.mapData.elementInfo[x, y].box == (int)GoodsType.BOX_BOX) target = new Point(x, y);

@@ -1,7 +1,8 @@
 // Part of the engine stand-in (UnityEngine): AndroidJavaClass/AndroidJavaObject, the device SDK bridge. It answers as the
 // device's SDK does, by a message to the game's receiver object on the next frame: Login/AccountSwitch -> CallLoginResult
 // (an account when loginSucceeds, else "-1"), Pay -> CallLoadingMessage ("0" paid when paySucceeds, else "1" unpaid),
-// Init -> CallInitSDKResult ("0"), ExitGame -> Application.Quit. Only a test's own call sets paySucceeds/loginSucceeds.
+// Init -> CallInitSDKResult ("0"), ExitGame -> Application.Quit. Only a test's own call sets paySucceeds; loginSucceeds is
+// set by a test or by the start's --account.
 using System;
 using System.Collections.Generic;
 
