@@ -470,9 +470,7 @@ public class DataManager : MonoBehaviour
     /// <param name="level">关卡</param>
     private bool CheckLevelIsSpecial(int scene, int level)
     {
-        // This overwrites the static mapData with the checked level's config as a side effect.
-        mapData = JsonMapper.ToObject<MapData>(ConfigManager.GetMapConfigInfo(scene, level));
-        return mapData.isSpecial == 1;
+        return JsonMapper.ToObject<MapData>(ConfigManager.GetMapConfigInfo(scene, level)).isSpecial == 1;
     }
     /// <summary>
     /// 更新玩家关卡数据

@@ -228,6 +228,7 @@ public class PlayerSignManager : MonoBehaviour
 			            DataManager.mapData.roadPoints[5], DataManager.mapData.roadPoints[6]}, AllNeedCreatType.SIGN_ROAD));
 
                     step = -1;
+                    clickMust = null;
 
                     // The buttons locked by Init are released only when this last step finishes.
                     UITool.releaseForbidedBtn();

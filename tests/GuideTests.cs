@@ -175,6 +175,21 @@ public class GuideTests
     }
 
     [Fact]
+    public void AfterTheFirstGuideATapOnAnotherBoxBreaksIt()
+    {
+        NewPlayerAtIntro();
+        ChooseHero();
+        GuideToTheMineBox();
+        // The guided tap; the guide lays the last road and ends before the level does.
+        Tap(DataManager.mapData.roadPoints[3], false, 5);
+        Point other = new Point(6, 6);
+        Tap(other, false, 0);
+        Game.RunUntil(() => DataManager.mapData.elementInfo[other.x, other.y].box == -1, 3);
+        // The hero broke it, not the end of the level that opens every box.
+        Assert.False(GameLogic.instance.gameOverManager.isGameOver);
+    }
+
+    [Fact]
     public void SecondLevelGuidePicksUpTheSpearAndClearsTheWay()
     {
         string data = NewPlayerAtIntro();

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using GameModel;
 using Xunit;
@@ -99,6 +100,20 @@ public class PlayTests
         Assert.Equal(stars, DataManager.uiModel.sceneLevelModel[SceneType.DUNGEON][0].startCount);
         Assert.True(DataManager.uiModel.sceneLevelModel[SceneType.DUNGEON][1].isOpen);
         Assert.Equal(coins + paid, PropTool.getPropNum(9002));
+    }
+
+    [Fact]
+    public void AFirstWinPaysTheExtraRewardsOfTheLevelPlayed()
+    {
+        Returning();
+        Enter(1, 1);
+        Game.Run(5);
+        PropInfo[] extra = DataManager.mapData.extraRewards;
+        int[] held = extra.Select(p => PropTool.getPropNum(p.type)).ToArray();
+        // A one-star score: the game over rules open the next level, then pay this one's rewards.
+        GameLogic.instance.gameOverManager.taskData.allScore = DataManager.mapData.starPoints[0];
+        GameLogic.instance.gameOverManager.HandleGameOver();
+        Assert.Equal(extra.Select((p, i) => held[i] + p.count), extra.Select(p => PropTool.getPropNum(p.type)));
     }
 
     /// <summary>Closes the window that shows a monster or prop met for the first time, as a player does.</summary>

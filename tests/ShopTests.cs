@@ -125,6 +125,29 @@ public class ShopTests
         Assert.Equal(9, DataManager.playerData.goldCoinCount);
     }
 
+    [Fact]
+    public void RulePanelBuysABoosterWithEnoughSilverAndRefusesWithout()
+    {
+        string data = Game.NewPlayer();
+        Game.Won(SceneType.PASTORALISM, 1, 1);
+        DataManager.instance.UpdatePlayerInfo(false);
+        Game.Restart(data);
+        DataManager.playerData.silverCoinCount = 40;
+        UICamera.Click(Game.Window(WindowType.sceneLevel).GetComponent<SelectLevelHandler>().getSenceTransforms()[0].FindChild("BackGroud").gameObject);
+        Game.Run(3);
+        Game.Click("CheckPointItem(Clone)/Box", 3);
+        Transform items = Game.Window(WindowType.rule).GetComponent<RulePanelHandler>().Items;
+
+        // The bomb costs 50, the spear 30.
+        UICamera.Click(items.GetChild(0).FindChild("Item/Box").gameObject);
+        Assert.Equal(LanguageResources.getErrorMsg(1056), TipsText());
+        Assert.Empty(DataManager.BuyTempProp);
+        UICamera.Click(items.GetChild(2).FindChild("Item/Box").gameObject);
+        Assert.Equal(new[] { 4007 }, DataManager.BuyTempProp);
+        Assert.Equal(10, DataManager.playerData.silverCoinCount);
+        Assert.True(items.GetChild(2).FindChild("BuyedFrame").gameObject.activeSelf);
+    }
+
     static void BuyFiveBombs()
     {
         ClickProp(BOMB);
