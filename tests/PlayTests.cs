@@ -107,7 +107,7 @@ public class PlayTests
     {
         Returning();
         Enter(1, 1);
-        Game.Run(5);
+        Game.Run(2);
         PropInfo[] extra = DataManager.mapData.extraRewards;
         int[] held = extra.Select(p => PropTool.getPropNum(p.type)).ToArray();
         // A one-star score: the game over rules open the next level, then pay this one's rewards.
