@@ -318,6 +318,30 @@ public class GuideTests
     }
 
     [Fact]
+    public void SixthLevelGuideWaitsForTwoFingersToZoomThenFreesTheMap()
+    {
+        StartLevel(6);
+        WaitTip("NEW_GUIDE_TIPS6_1");
+        Point hero = GameLogic.instance.roleManager.mRole.point;
+        Tap(new Point(2, 2), false, 2);
+        Assert.Equal(hero, GameLogic.instance.roleManager.mRole.point);
+
+        // Two fingers spreading from 100 to 300 pixels apart, frame by frame.
+        for (int i = 0; i <= 10; i++)
+        {
+            Input.SetTouches(new Touch(new Vector2(430 - 10 * i, 320), Vector2.zero, TouchPhase.Moved),
+                new Touch(new Vector2(530 + 10 * i, 320), Vector2.zero, TouchPhase.Moved));
+            Game.Run(Player.FRAME);
+        }
+        Input.SetTouches();
+        WaitTip("NEW_GUIDE_TIPS6_3");
+        Assert.Null(PlayerSignManager.clickMust);
+        UseProp(GoodsType.PROP_SPEAR);
+        Tap(new Point(3, 4), false, 3);
+        Game.RunUntil(() => Game.Window(WindowType.passPanel) != null, 20);
+    }
+
+    [Fact]
     public void SeventhLevelTipHoldsTheMapUntilClosedAndIsNotShownOnceWon()
     {
         string data = StartLevel(7);

@@ -7,7 +7,7 @@
 //                                              coroutines (null, WaitForSeconds, WWW, finished nested routines), LateUpdate,
 //                                              WaitForEndOfFrame, then the frame's Destroy calls; Input's one-frame events clear.
 //   Input.SetMousePosition(Vector3), Input.PressMouseButton(b)/ReleaseMouseButton(b), Input.PressKey(KeyCode)/ReleaseKey(KeyCode),
-//   Input.SetTouches(params Touch[]), Input.SetAxis(name, value): input seen by the next frame(s); a press or release shows as
+//   Input.SetTouches(params Touch[]): input seen by the next frame(s); a press or release shows as
 //                                              GetXxxDown/GetXxxUp during the next RunFrame only.
 //   EngineLoop.Reset(): a fresh start for the next test in the same process (objects, coroutines, Time, Input, trigger
 //                                              contacts); settings the host made (paths, SDK flags, reachability) stay.

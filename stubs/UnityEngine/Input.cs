@@ -31,6 +31,8 @@ namespace UnityEngine
         public static void ReleaseMouseButton(int button) { if (buttonsHeld.Remove(button)) buttonsUp.Add(button); }
         public static void PressKey(KeyCode key) { if (keysHeld.Add(key)) keysDown.Add(key); }
         public static void ReleaseKey(KeyCode key) { keysHeld.Remove(key); }
+        /// <summary>The fingers on the screen from the next frame on; none clears them.</summary>
+        public static void SetTouches(params Touch[] fingers) { touches = fingers; }
 
         internal static void Reset()
         {
@@ -48,6 +50,11 @@ namespace UnityEngine
 
     public struct Touch
     {
+        public Touch(Vector2 position, Vector2 deltaPosition, TouchPhase phase)
+        {
+            this.position = position; this.deltaPosition = deltaPosition; this.phase = phase;
+        }
+
         public Vector2 position { get; }
         public Vector2 deltaPosition { get; }
         public TouchPhase phase { get; }
