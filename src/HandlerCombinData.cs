@@ -50,6 +50,7 @@ public class HandlerCombinData : HandlerMessage
         {
             GameLogic.instance.dataManager.InitNewAccount(userData.guid, false);
             ServerTool.ResetCurrentData(userData);
+            GameLogic.instance.dataManager.InitNewAccount(userData.guid, true);
         }
         else
         {

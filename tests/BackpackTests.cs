@@ -236,6 +236,8 @@ public class BackpackTests
         BuyPropHandler buy = Game.Window(WindowType.buyProp).GetComponent<BuyPropHandler>();
         Assert.Equal(4400, buy.propItem.info.type);
         Assert.Equal("5", buy.buyNum.text);
+        // One piece to a unit, at the piece's price.
+        Assert.Equal("100", buy.totalPrice.text);
         buy.close();
         Game.Click("EquipCompose(Clone)/btnClose");
 

@@ -245,6 +245,9 @@ public class LoginTests
                 Assert.Equal(AndroidJavaObject.loginAccount, DataManager.playerData.userInfo.account);
                 Assert.Equal(accountId, DataManager.playerData.userInfo.gameId);
                 string name = ChooseHero("role8001");
+                DataManager.instance.UpdateLevelInfo(SceneType.PASTORALISM, 1, 3, 1200, true);
+                DataManager.playerData.starCount += 3;
+                DataManager.instance.UpdatePlayerInfo(false);
                 // Back from the background the game syncs, so the account on the server has the hero.
                 EngineLoop.SetApplicationPaused(true);
                 EngineLoop.SetApplicationPaused(false);
@@ -260,6 +263,12 @@ public class LoginTests
                 Assert.Equal(GoodsType.ROLE_BOY, DataManager.playerData.mainRoleType);
                 Assert.Equal(name, DataManager.playerData.userInfo.nickName);
                 Assert.Equal(accountId, DataManager.playerData.userInfo.gameId);
+
+                // The same account on another device gets its levels back, and their stars counted.
+                Game.Start(port, PlatformData(Platform.XIAOMI));
+                Game.Click("accountBtn");
+                Game.RunUntil(() => Game.Window(WindowType.sceneLevel) != null, 20);
+                Assert.Equal(3, DataManager.playerData.starCount);
             }
             finally { server.Kill(); AndroidJavaObject.loginSucceeds = false; }
         }

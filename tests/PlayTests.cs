@@ -74,6 +74,9 @@ public class PlayTests
         string data = Returning();
         Enter(1, 1);
         Game.Run(5);
+        // Only the level's own goal (find the road) shows: no number, mark or time goals.
+        foreach (string goal in new[] { "getNoSignPanel", "getSignPanel", "getDeadTimeConditionPanel" })
+            Assert.False(Game.Window(WindowType.senceBottom).transform.FindChild(goal).gameObject.activeSelf);
         int coins = PropTool.getPropNum(9002);
         OpenRoad();
         for (int i = 0; i < 30 && Game.Window(WindowType.passPanel) == null; i++) { CloseFirstSeen(); Game.Run(1); }
@@ -141,6 +144,13 @@ public class PlayTests
             PropTool.AddProps(new[] { new PropInfo(4003, 1), new PropInfo(4004, 1) }, PropGetChannel.SHOP);
         });
         Enter(1, 2);
+        // The level's time limit shows as a clock counting down.
+        CloseFirstSeen();
+        UILabel clock = Player.Find("getDeadTimeConditionPanel/ScaleGroup2/Time").GetComponent<UILabel>();
+        string start = clock.text;
+        Game.Run(2);
+        Assert.True(clock.gameObject.activeInHierarchy);
+        Assert.True(string.CompareOrdinal(clock.text, start) < 0, start + " then " + clock.text);
 
         // Time runs out or a monster kills the hero: the panel offers the add-time or revive prop.
         int prop = RunUntilDead().title.spriteName == "RelifeWord" ? 4003 : 4004;
