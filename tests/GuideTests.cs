@@ -326,14 +326,8 @@ public class GuideTests
         Tap(new Point(2, 2), false, 2);
         Assert.Equal(hero, GameLogic.instance.roleManager.mRole.point);
 
-        // Two fingers spreading from 100 to 300 pixels apart, frame by frame.
-        for (int i = 0; i <= 10; i++)
-        {
-            Input.SetTouches(new Touch(new Vector2(430 - 10 * i, 320), Vector2.zero, TouchPhase.Moved),
-                new Touch(new Vector2(530 + 10 * i, 320), Vector2.zero, TouchPhase.Moved));
-            Game.Run(Player.FRAME);
-        }
-        Input.SetTouches();
+        // Two fingers spreading from 100 to 300 pixels apart, as the start's typed line moves them.
+        Player.Do("pinch 480 320 100 300", System.IO.TextWriter.Null);
         WaitTip("NEW_GUIDE_TIPS6_3");
         Assert.Null(PlayerSignManager.clickMust);
         UseProp(GoodsType.PROP_SPEAR);
