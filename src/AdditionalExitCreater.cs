@@ -31,6 +31,7 @@ public class AdditionalExitCreater {
         // Resets every cell's parent and block flag so state from earlier searches does not leak
         // in; must precede the blocking below.
         clear();
+        hasFind = false;
         this.start = getPoint(start.x, start.y);
         // Edge cells are always blocked, so the target is shifted one cell inward first.
         this.end = getRealPoint(end);
