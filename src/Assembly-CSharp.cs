@@ -111,7 +111,7 @@ public class PumpkinHead : Monster
 	private void Move()
 	{
 		base.ShowAniamtion(base.gameObject, GoodsActionType.Move, true, 1f);
-		base.StartCoroutine(this.moveTool.PlayMove(this.speed));
+		this.moveTool.StartCoroutine(this.moveTool.PlayMove(this.speed));
 	}
 
 	private void OnTriggerEnter(Collider collider)
@@ -281,8 +281,8 @@ public class SandStorm : Monster
 			// The vertical path also uses horizenEdge; both edges start at -5, so the length
 			// matches until one of them changes.
 			lin.duration = MagicTool.GetWordSpeed(this.speed) * (float)(DataManager.mapData.mdInfo.high - this.horizenEdge * 2);
-			lin.from = MagicTool.GetPositionFromPoint(new Point(this.verticalEdge, this.h_x), 0f);
-			lin.to = MagicTool.GetPositionFromPoint(new Point(DataManager.mapData.mdInfo.high - this.verticalEdge, this.h_x), 0f);
+			lin.from = MagicTool.GetPositionFromPoint(new Point(this.h_x, this.verticalEdge), 0f);
+			lin.to = MagicTool.GetPositionFromPoint(new Point(this.h_x, DataManager.mapData.mdInfo.high - this.verticalEdge), 0f);
 			break;
 		}
 		yield return base.StartCoroutine(lin.YieldPlay());
@@ -425,7 +425,7 @@ public class Scarecrow : Monster
 
 	private IEnumerator CheckStealWideInSpear()
 	{
-		if (!this.isSteal)
+		if (!this.isSteal && !this.isStealing)
 		{
 			List<GameObject> points = MapTool.GetAroundPointGoods(this.point, GoodsType.PROP_SPEAR, 3);
 			if (points.Count > 0)
@@ -443,6 +443,10 @@ public class Scarecrow : Monster
 					this.isSteal = true;
 					this.stealObj = points[0];
 					base.StartCoroutine(this.StealAnimation(0, points[0]));
+				}
+				else
+				{
+					this.isStealing = false;
 				}
 			}
 		}
