@@ -86,11 +86,15 @@ public class CloudsLauncher : Monster
     {
         SoundManager3D.PlaySound(this.gameObject, AudioType.云雾发射器吐云音效, false, 1.0f);
 
+        // A tile that gains a cloud while the launch animation plays keeps its first cloud; no
+        // new object is created for it.
+        if (GoodsManager.allClouds.ContainsKey(MapTool.GetPTI(p)))
+        {
+            return;
+        }
         GameObject g = GameObjectTool.CreatGameObject(AllNeedCreatType.EFFECT_CLOUDS);
         g.transform.parent = GameLogic.instance.parentEffect;
         GameObjectTool.SetGameObjectPosition(g, p, 0.02f);
-        // A tile that gains a cloud while the launch animation plays keeps its first cloud; the
-        // new object is not registered and so is never cleared.
         if (!GoodsManager.allClouds.ContainsKey(MapTool.GetPTI(p)))
         {
             GoodsManager.allClouds.Add(MapTool.GetPTI(p), g); 
