@@ -47,15 +47,15 @@ public class DarkClouds : Organ
             {
                 break;
             }
-            // The last index wraps to 0 before it is spawned, so the loop ends once the index
+            // The index wraps to 0 after the last one is spawned, so the loop ends once the index
             // comes back round to the centre.
-            if (i == arroundPoints.Count - 1)
-            {
-                i = 0;
-            }
             yield return new WaitForSeconds(creatTime);
             CreatEffect(arroundPoints[i]);
             i++;
+            if (i == arroundPoints.Count)
+            {
+                i = 0;
+            }
         }
     }
 
