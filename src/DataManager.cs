@@ -127,6 +127,7 @@ public class DataManager : MonoBehaviour
         playerBuyInfo.Clear();
         allGoodsPrefab.Clear();
         allGoods.Clear();
+        lastLoadSceneType = SceneType.NONE;
 
         // PlayerModel and UIModel are structs held in static fields; assigning fresh values drops
         // every earlier field, including the ownProp list reference.
