@@ -104,7 +104,8 @@ public class EventManager : MonoBehaviour
     //长按事件：右键或单指在指定屏幕区域（除UI），上一点的接触事件
     private void CallLongClickIn(GameObject o)
     {
-        Point pointClick = MapTool.VectorToPoint(o.transform.localPosition);
+        Vector3 oPos = o.tag.Equals("PropCollider") ? o.transform.parent.localPosition : o.transform.localPosition;
+        Point pointClick = MapTool.VectorToPoint(oPos);
         HandleDoubleClickPoint(pointClick, o);
     }
 
@@ -156,7 +157,8 @@ public class EventManager : MonoBehaviour
         {
             return;
         }
-        Point mp = MapTool.VectorToPoint(o.transform.localPosition);
+        Vector3 oPos = o.tag.Equals("PropCollider") ? o.transform.parent.localPosition : o.transform.localPosition;
+        Point mp = MapTool.VectorToPoint(oPos);
         Point role = GameLogic.instance.roleManager.mRole.point;
         if (MagicTool.Comp2Point(mp, role))
         {
