@@ -34,6 +34,7 @@ public class FindRoad {
         this.end = end;
         List<MapPoint> openList = new List<MapPoint>();
         clear();
+        hasFind = false;
         openList.Add(start);
         int size = openList.Count;
         while (!hasFind && size > 0) {
