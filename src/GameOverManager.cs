@@ -314,10 +314,10 @@ public class GameOverManager
         }
         for (int i = 0; i < DataManager.mapData.extraRewards.Length; i++)
         {
-            // Every extra reward from index oldStar onward is granted, whatever newStar is. With
-            // oldStar 1, entries 1 and up are granted, and entry 0 was already given on the
+            // Extra rewards from index oldStar up to newStar - 1 are granted. With oldStar 1 and
+            // newStar 3, entries 1 and 2 are granted, and entry 0 was already given on the
             // earlier clear.
-            if (i > oldStar - 1)
+            if (i > oldStar - 1 && i < newStar)
             {
                 list.Add(DataManager.mapData.extraRewards[i]);
             }

@@ -113,10 +113,10 @@ public class PlayTests
         Game.Run(2);
         PropInfo[] extra = DataManager.mapData.extraRewards;
         int[] held = extra.Select(p => PropTool.getPropNum(p.type)).ToArray();
-        // A one-star score: the game over rules open the next level, then pay this one's rewards.
+        // A one-star score: the game over rules open the next level, then pay this one's first reward, the one star's.
         GameLogic.instance.gameOverManager.taskData.allScore = DataManager.mapData.starPoints[0];
         GameLogic.instance.gameOverManager.HandleGameOver();
-        Assert.Equal(extra.Select((p, i) => held[i] + p.count), extra.Select(p => PropTool.getPropNum(p.type)));
+        Assert.Equal(extra.Select((p, i) => held[i] + (i < 1 ? p.count : 0)), extra.Select(p => PropTool.getPropNum(p.type)));
     }
 
     /// <summary>Closes the window that shows a monster or prop met for the first time, as a player does.</summary>
