@@ -53,6 +53,9 @@ public class GuideForbidPanelHandler : UIHandler {
 			if( needBackGroud ){
 				// When the backdrop is shown, a copy of the target's parent is placed above it at
 				// z -1 so the target stays visible.
+				if( activeItem != null ){
+					Destroy( activeItem.gameObject);
+				}
 				activeItem = Instantiate(item.parent) as Transform;
 				activeItem.parent = transform;
 				itemPos = UITool.getPosition (item.parent);
