@@ -85,16 +85,15 @@ public class HandlerMessage : MonoBehaviour {
 			this.sendData = data;
 			this.serverType = type;
 			this.connectType = connectType;
-			// Must run before the send so the session fields are included. It is skipped on
-			// reconnect because sendData already holds them.
+			// Must run before the send so the session fields are included. On reconnect it
+			// replaces them with the renewed values.
 			HandlerData(isReconnect);
 			isError = false;
 			waittingData = true;
 			serverManager.RequestServerData(this.cmd,sendData,serverType, this.connectType);
-			// A reconnect reuses the coroutine that is already waiting. HandlerReconnect resets
-			// waitBeginTime instead of starting a second timer.
-			if(!isReconnect)
-				StartCoroutine(YieldWaitingReceivePackage(this.cmd));
+			// Every request, a reconnect included, starts its own wait for the reply, because an
+			// error reply has already ended the previous wait.
+			StartCoroutine(YieldWaitingReceivePackage(this.cmd));
 		}else
 		{
 			HandleError(cmd, (int)ErrorCode.network_connect_faile, null);
@@ -107,7 +106,7 @@ public class HandlerMessage : MonoBehaviour {
     /// </summary>
     void HandlerData(bool isReconnect)
     {
-        if (needReConnect && !isReconnect)
+        if (needReConnect)
         {
             if (sendData == null)
                 sendData = new JsonData();
@@ -256,6 +255,7 @@ public class HandlerMessage : MonoBehaviour {
 
     public void SuccessDone()
     {
+        reconnectCount = 0;
         rightDone = true;
         isDone = true;
     }

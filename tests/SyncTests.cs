@@ -226,6 +226,15 @@ public class SyncTests
             Assert.True(ServerManager.instance.handlerSyncData.rightDone);
             Assert.False(LevelOne().isChange);
             Assert.False(BottlesMarked());
+
+            // Lost a second time, the session is renewed again.
+            Progress();
+            server.Kill();
+            server.WaitForExit();
+            server = StartServer(port);
+            HMessage.BroadcastMessage("exit_main_game", null);
+            Game.Run(3);
+            Assert.False(LevelOne().isChange);
         }
         finally { server.Kill(); }
     }

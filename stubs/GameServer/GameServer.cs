@@ -201,8 +201,8 @@ class GameServer
 				string accountKey = Json.Long(req, "platform_id", 0) + ":" + account;
 				if (!accounts.TryGetValue(accountKey, out p))
 				{
-					// An account's code stays the same, also after a restart: HandlerMessage renews a lost session
-					// (SESSION_NOT_FOUND) by logging in again and sends the request again with the code it had.
+					// An account's code stays the same, also after a restart; HandlerMessage renews a lost session
+					// (SESSION_NOT_FOUND) by logging in again and sends the request again with the code it gets.
 					string code = BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(accountKey))).Replace("-", "").ToLower();
 					p = new Player { userId = nextUserId++, authorizationCode = code };
 					accounts[accountKey] = p;
