@@ -47,7 +47,7 @@ public class HandlerSyncData : HandlerMessage
 			// 1,000,000 − 2.5 s × 1000 = 997,500.
 			if(serverManager.firstConnectTime==-1)
 			{
-				serverManager.firstConnectTime = DataManager.playerData.time-(long)(Time.realtimeSinceStartup*1000);	
+				serverManager.firstConnectTime = DataManager.playerData.utcTime-(long)(Time.realtimeSinceStartup*1000);	
 			}
             NotifyUI_DataReady();
         }
