@@ -90,7 +90,7 @@ public class MapManager : MonoBehaviour {
 				creater.initProps();
 				test++;
 				if (test >= CREATE_ROAD_TEST_NUM) {
-					new HappyHammerException("can not create AB model");
+					throw new HappyHammerException("can not create AB model");
 				}
 			}
 		}
@@ -154,7 +154,7 @@ public class MapManager : MonoBehaviour {
 			while(!initRoad(map)){
 				test ++;
 				if(test > CREATE_ROAD_TEST_NUM){
-					new HappyHammerException("can not create road");
+					throw new HappyHammerException("can not create road");
 				}
 			}
 		} else {
