@@ -269,6 +269,7 @@ public class PropCreater {
                 indexPoint = (indexPoint + 1) % obstaclePoints.Count;
                 if (indexPoint == currentIndex) {
                     restructurePond(sizes, size);
+                    size = sizes[sizes.Count - 1];
                 }
                 else {
                     info2 = getSpace(obstaclePoints[indexPoint], size);
@@ -636,7 +637,7 @@ public class PropCreater {
             }
         }
         else {
-            new HappyHammerException("can not put any more pond!");
+            throw new HappyHammerException("can not put any more pond!");
         }
         sizes.Sort();
     }
