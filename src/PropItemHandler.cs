@@ -79,15 +79,18 @@ public class PropItemHandler : MonoBehaviour {
 		this.info = info;
 		if(this.info == null){
 			icon.gameObject.SetActive(false);
+			if(null != EquipedIcon){
+				EquipedIcon.SetActive(false);
+			}
 			if(null != num){
 				num.gameObject.SetActive(false);
 			}
 		}else{
 			setItemIcon(icon,info.type,ratio);
 			setNum(info.count);
-			// The equipped mark is only ever switched on here, so a reused slot keeps it.
-			if(null != EquipedIcon && this.info.Equals(PropTool.getCurrentCloth())){
-				EquipedIcon.SetActive(true);
+			// The equipped mark is switched on or off here, so a reused slot shows the current state.
+			if(null != EquipedIcon){
+				EquipedIcon.SetActive(this.info.Equals(PropTool.getCurrentCloth()));
 			}
 			// Item 4400 is in the cloth group but is left out; the cast to ClothInfo relies on
 			// every other cloth-group item being one.
