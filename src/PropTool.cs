@@ -418,7 +418,7 @@ public class PropTool {
 		int num = prop.count;
 		if (info.numOfGroup == -1) {
 			if (num > 0) {
-				list.Add(new PropInfo(prop.type, num));
+				list.Add(prop);
 			}
 			return;
 		}
