@@ -68,12 +68,14 @@ public class RockWaveAnimation : MonoBehaviour
 					x = (2 * (oldX + xShift) - x);
 
 					isForward = !isForward;
+					currentRockNum ++;
 
 					if(x < oldX - xShift){
 					
 						x = (2 * (oldX - xShift) - x);
 
 						isForward = !isForward;
+						currentRockNum ++;
 					}
 				
 				}
@@ -108,7 +110,7 @@ public class RockWaveAnimation : MonoBehaviour
 
 			// Tilt scales linearly with the offset, so it reaches ±rShift at the edges. An xShift
 			// of zero divides by zero here.
-			transform.localRotation = Quaternion.Euler(oldRotation.x ,oldRotation.y ,oldRotation.z + rShift * (x-oldX)/xShift  );
+			transform.localRotation = Quaternion.Euler(oldRotation.eulerAngles.x ,oldRotation.eulerAngles.y ,oldRotation.eulerAngles.z + rShift * (x-oldX)/xShift  );
 
 
 			// After the last swing, snap back to the start pose before resting.
