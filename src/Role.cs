@@ -131,6 +131,7 @@ public class Role : Goods {
 	public void UpdateWeapon () {
         Destroy(weapon);
 		weapon = GameLogic.instance.goodsManager.CreatGoods( DataManager.playerData.weaponType, point, transform );
+		weapon_ = weapon.GetComponent<Weapon>();
 		weapon.GetComponent<Weapon>().RefashPosition(Weapon.WeaponState.stand);
 	}
 	
