@@ -451,7 +451,9 @@ public class SceneForUiHandler : UIHandler
 		HMessage.RemoveMessage ("ui_condition");
 		HMessage.RemoveMessage ("ui_point");
 		HMessage.RemoveMessage ("canncel_player_action");
+		HMessage.RemoveMessage ("UI_LEVELUUP_WEAPON");
         HMessage.RemoveMessage("sign_ui_click_prop");
+        HMessage.RemoveMessage("sign_ui_click_help");
         HMessage.RemoveMessage("sign_ui_click_task");
         HMessage.RemoveMessage("notify_use_prop");
 		HMessage.RemoveMessage ("mine_or_spear_change");
