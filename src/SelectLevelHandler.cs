@@ -626,7 +626,7 @@ public class SelectLevelHandler : UIHandler
             {
                 newProgrossBarLength = starProgressBarLength;
             }
-            var z = PowerProgressPanel.clipRange;
+            var z = StarRewardProgressPanel.clipRange;
             StarRewardProgressPanel.clipRange = new Vector4(starRewardBarSrcPositionX + newProgrossBarLength, z.y, z.z, z.w);
             StarIcon.GetComponent<PinBallEffect>().setEnable(nowStarValue >= needStarValue);
         }
