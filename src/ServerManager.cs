@@ -319,6 +319,7 @@ public class ServerManager : UnityEngine.MonoBehaviour
     public void CloseSocket()
     {
         StopCoroutine("RunTimeCheckNetReConnect");
+        isOpenReconnect = false;
         ServerSocket.instance.CloseConnect();
     }
 
