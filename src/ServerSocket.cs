@@ -91,6 +91,8 @@ public class ServerSocket : MonoBehaviour
         try
         {
             clientSocket.Connect(new IPEndPoint(ip, c_port));
+            data = new ByteBuffer();
+            nextLength = 0;
             receiveThread = new Thread(ListenReceive);
             receiveThread.Start();
             connectThread.Abort();
@@ -141,6 +143,11 @@ public class ServerSocket : MonoBehaviour
             try
             {
                 int receiveLength = clientSocket.Receive(result);
+                if (receiveLength == 0)
+                {
+                    CloseConnect();
+                    break;
+                }
                 byte[] data = new byte[receiveLength];
                 Array.Copy(result, 0, data, 0, receiveLength);
                 handlerMessage(data);
@@ -190,17 +197,30 @@ public class ServerSocket : MonoBehaviour
 
     public void ReceiveData(byte[] data)
     {
-        receivedData = dataHander.HandleReceiveData(data);
-		isReceivedData = true;
+        JsonData jsonData = dataHander.HandleReceiveData(data);
+        lock (receivedQueue)
+        {
+            receivedQueue.Enqueue(jsonData);
+            isReceivedData = true;
+        }
     }
 
     bool isReceivedData = false;
     JsonData receivedData;
+    Queue<JsonData> receivedQueue = new Queue<JsonData>();
     void Update()
     {
-        if(isReceivedData)
+        while (true)
         {
-            isReceivedData = false;
+            lock (receivedQueue)
+            {
+                if (receivedQueue.Count == 0)
+                {
+                    isReceivedData = false;
+                    break;
+                }
+                receivedData = receivedQueue.Dequeue();
+            }
             string aaa=LitJson.JsonMapper.ToJson(receivedData);
             HMessage.BroadcastMessage("server_message_in", receivedData);
         }
@@ -209,14 +229,17 @@ public class ServerSocket : MonoBehaviour
     public void ReceiveData(string data)
     {
         JsonData jsonData = dataHander.HandleReceiveData(data);
-		receivedData = jsonData;
-		isReceivedData = true;
+        lock (receivedQueue)
+        {
+            receivedQueue.Enqueue(jsonData);
+            isReceivedData = true;
+        }
     }
 
     public void SendData(int cmd, JsonData jsonData)
     {
         //判断链接是否是断开的
-        if (clientSocket.Connected)
+        if (clientSocket != null && clientSocket.Connected)
         {
       
             byte[] data = dataHander.HandleSendData(cmd, jsonData);
@@ -239,7 +262,10 @@ public class ServerSocket : MonoBehaviour
     {
         if (clientSocket != null && clientSocket.Connected)
         {
-            receiveThread.Abort();
+            if (Thread.CurrentThread != receiveThread)
+            {
+                receiveThread.Abort();
+            }
             clientSocket.Shutdown(SocketShutdown.Both);
             clientSocket.Close();
             connectThread.Abort();
