@@ -15,9 +15,9 @@ public class ShakeAnimation : TNormalAnimation
             // Jumps to a new random offset about every 1/speed seconds.
             if (currentT * speed > 1)
             {
-                // Divides rather than resetting to zero, so some time is carried into the next
+                // Subtracts one interval rather than resetting to zero, so some time is carried into the next
                 // interval.
-                currentT /= speed;
+                currentT -= 1f / speed;
                 float x = UnityEngine.Random.Range(shakeRange.x, shakeRange.x + shakeRange.width);
                 float y = UnityEngine.Random.Range(shakeRange.y, shakeRange.y + shakeRange.height);
                 // The z of the base position is not kept; z becomes 0.
