@@ -112,13 +112,16 @@ public class SoundManager : MonoBehaviour {
     }
     /// <summary>
     /// Stops early if the same type is played again meanwhile, because the flag flips back to true;
-    /// it then still stops and pools the source that was just restarted.
+    /// it then leaves the restarted source playing and registered.
     /// </summary>
     static IEnumerator FadeOutSound(AudioType type, float FadeOutSpeed) {
         int index = (int)type;
         while (instance.AllUsingAudioSource[type].volume >= 0.005f && !instance.AllClipsIsPlaying[index]) {
             instance.AllUsingAudioSource[type].volume -= FadeOutSpeed;
             yield return new WaitForFixedUpdate();
+        }
+        if (instance.AllClipsIsPlaying[index]) {
+            yield break;
         }
         instance.AllUsingAudioSource[type].Stop();
         PushBackAudioSource(instance.AllUsingAudioSource[type]);
@@ -129,7 +132,7 @@ public class SoundManager : MonoBehaviour {
         Debug.Log(type);
         // Can overshoot the target by up to one step, since the check happens before the
         // increment.
-        while (instance.AllUsingAudioSource[type].volume <= to && instance.AllClipsIsPlaying[index]) {
+        while (instance.AllClipsIsPlaying[index] && instance.AllUsingAudioSource[type].volume <= to) {
             instance.AllUsingAudioSource[type].volume += FadeInSpeed;
             yield return new WaitForFixedUpdate();
         }
