@@ -337,7 +337,7 @@ public class UIEvent : MonoBehaviour
         int materialCount = -composeInfo.needNum;
         int price = -composeInfo.price;
         GoodsType resourceType = composeInfo.resourceType;
-        PropInfo[] props = new PropInfo[] { new PropInfo(materialId, materialCount), new PropInfo((int)resourceType, price) };
+        PropInfo[] props = new PropInfo[] { new PropInfo(materialId, -materialCount), new PropInfo((int)resourceType, price) };
         CheckUpdatePlayerInfoError(props);
         UpdataProp(new PropInfo[] { new PropInfo(materialId, materialCount), new PropInfo((int)resourceType, price), new PropInfo((int)DataManager.playerData.weaponType, -1), new PropInfo(nextWeaponType, 1) });
         GameLogic.instance.dataManager.UpdatePlayerEquipment((GoodsType)nextWeaponType, string.Empty);
