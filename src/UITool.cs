@@ -274,7 +274,7 @@ public class UITool
             else
             {
                 // 此时父亲仍然不是window，位置需要乘上父亲的scale
-                position += multiply(item.localPosition, item.parent.localScale);
+                position = multiply(position + item.localPosition, item.parent.localScale);
                 item = item.parent;
             }
         }
