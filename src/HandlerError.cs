@@ -25,7 +25,7 @@ public class HandlerError : MonoBehaviour
             }
             else
             {
-                UIEvent.NotifyUI_DataReady(ServerTool.GetErrorState(110));
+                UIEvent.NotifyUI_DataReady(ServerTool.GetErrorState(ErrorCode.network_connect_faile));
             }
         }
         else

@@ -134,7 +134,7 @@ public class ServerManager : UnityEngine.MonoBehaviour
             }
             else
             {
-                NotifyUI_DataReady(110, cmd);
+                NotifyUI_DataReady(ErrorCode.network_connect_faile, cmd);
             }
         }
         else
@@ -145,7 +145,7 @@ public class ServerManager : UnityEngine.MonoBehaviour
             {
                 UnityEngine.Debug.Log("msg error : " + cmd + "  " + httpData.error);
                 CloseSocket();
-                NotifyUI_DataReady(110, cmd);
+                NotifyUI_DataReady(ErrorCode.network_connect_faile, cmd);
             }
             else
             {
@@ -207,7 +207,7 @@ public class ServerManager : UnityEngine.MonoBehaviour
         }
         else
         {
-            NotifyUI_DataReady(110, 103);
+            NotifyUI_DataReady(ErrorCode.network_connect_faile, Command.LOGIN_CENTER);
         }
         this.isFirst = false;
     }
@@ -253,7 +253,7 @@ public class ServerManager : UnityEngine.MonoBehaviour
         else
         {
             EnergySystem.SetCurrentEnergy();
-            NotifyUI_DataReady(110,ServerConstant._1007_SET_ENERGY_ERROR);
+            NotifyUI_DataReady(ErrorCode.network_connect_faile,ServerConstant._1007_SET_ENERGY_ERROR);
         }
     }
 
@@ -272,7 +272,7 @@ public class ServerManager : UnityEngine.MonoBehaviour
         }
         else
         {
-            NotifyUI_DataReady(110,ServerConstant._1003_SYNC_DATA_ERROR);
+            NotifyUI_DataReady(ErrorCode.network_connect_faile,ServerConstant._1003_SYNC_DATA_ERROR);
         }
     }
 

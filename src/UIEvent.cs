@@ -71,7 +71,7 @@ public class UIEvent : MonoBehaviour
         PropInfo[] props = JsonMapper.ToObject<PropInfo[]>(parameters["props"].ToString());
         CheckUpdatePlayerInfoError(props, true);
 
-        if(channel==5)
+        if(channel==(int)PropGetChannel.STAR_REWARD)
         {
             DataManager.playerData.getStarRewardTimes++;
         }
@@ -576,7 +576,7 @@ public class UIEvent : MonoBehaviour
         int errorId = 0;
         if (needNet && !ServerManager.isNet)
         {
-            throw new BussinessException(110, null);
+            throw new BussinessException(ErrorCode.network_connect_faile, null);
         }
         for (int i = 0; i < props.Length; i++)
         {

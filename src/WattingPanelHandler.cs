@@ -126,7 +126,7 @@ public class WattingPanelHandler : UIHandler
 			{
 				// When no failure callback is given, state 110 for command 1001 gets its own tip,
 				// and every other failure goes to the shared error handler.
-				if (dataCmd == 1001 && state == 110)	//签到没网提示
+				if (dataCmd == Command.GET_SIGN_INFO && state == ErrorCode.network_connect_faile)	//签到没网提示
 				{
 					UITool.showTips(LanguageResources.get("SIGN_NO_NETWORK_TIPS"), TipsHandler.NORMAL);
 				}
