@@ -96,7 +96,7 @@ public class HandlerMessage : MonoBehaviour {
 			StartCoroutine(YieldWaitingReceivePackage(this.cmd));
 		}else
 		{
-			HandleError(cmd, (int)ErrorCode.network_connect_faile, null);
+			HandleError(cmd, ErrorCode.network_connect_faile, null);
 		}
     }
 
@@ -173,7 +173,7 @@ public class HandlerMessage : MonoBehaviour {
     {
         // A session_not_found error gets exactly one retry after renewing the session. A second
         // failure, or any other error, clears the counter and reports.
-        if (errorCode == (int)ErrorCode.session_not_found && reconnectCount == 0)
+        if (errorCode == ErrorCode.session_not_found && reconnectCount == 0)
         { 
             reconnectCount = 1;
             StartCoroutine(HandlerReconnect());
@@ -203,7 +203,7 @@ public class HandlerMessage : MonoBehaviour {
             RequestServerData(cmd,sendData,serverType,connectType,true);
         }else
         {
-            HandleError(cmd, (int)ErrorCode.network_connect_faile, null);
+            HandleError(cmd, ErrorCode.network_connect_faile, null);
         }
     }
 	
@@ -246,7 +246,7 @@ public class HandlerMessage : MonoBehaviour {
 			{
 				// Set before HandleError so a late successful reply is ignored by ReceivedMeaasge.
 				timeOver=true;
-				HandleError(cmd, (int)ErrorCode.wait_net_time_out, null);
+				HandleError(cmd, ErrorCode.wait_net_time_out, null);
 				waittingData = false;	
 			}
 			yield return new WaitForEndOfFrame();

@@ -215,7 +215,7 @@ public class LoginLogic : MonoBehaviour {
         {
             SDKServices.instance.SDKAccountSwitch();
         }
-        else { UIEvent.NotifyUI_DataReady(ServerTool.GetErrorState((int)ErrorCode.network_connect_faile)); }
+        else { UIEvent.NotifyUI_DataReady(ServerTool.GetErrorState(ErrorCode.network_connect_faile)); }
     }
     #endregion
 
