@@ -21,17 +21,17 @@ public class HandlerChangeEnergy : HandlerMessage
 	{
 		Init ();
         waitDataTime = 0.5f;
-		JsonData aa = new JsonData ();
-		aa ["data_sync_time"] = DataManager.playerData.utcTime;
-        aa["current_client_time"] = MagicTool.GetCurrentTime(false);
-        aa["current_energy"] = DataManager.playerData.energy;
-        aa["current_energy_time"] = DataManager.playerData.time;
-        RequestServerData(cmd, aa, ServerType.LogicServer, ConnectType.HTTP, false);
+		JsonData data = new JsonData ();
+		data ["data_sync_time"] = DataManager.playerData.utcTime;
+        data["current_client_time"] = MagicTool.GetCurrentTime(false);
+        data["current_energy"] = DataManager.playerData.energy;
+        data["current_energy_time"] = DataManager.playerData.time;
+        RequestServerData(cmd, data, ServerType.LogicServer, ConnectType.HTTP, false);
 	}
 
     public override void HandleError(int cmd, int errorCode, string[] args)
     {
-        if (errorCode != 110)
+        if (errorCode != ErrorCode.network_connect_faile)
         {
             base.HandleError(cmd, errorCode, args);
         }

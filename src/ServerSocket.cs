@@ -221,7 +221,6 @@ public class ServerSocket : MonoBehaviour
                 }
                 receivedData = receivedQueue.Dequeue();
             }
-            string aaa=LitJson.JsonMapper.ToJson(receivedData);
             HMessage.BroadcastMessage("server_message_in", receivedData);
         }
     }
