@@ -76,9 +76,8 @@ public class Box : Prop
             GameLogic.instance.roleManager.mRole.BreakCG();
         }
         this.beginPoint = beginPoint;
-        StartCoroutine(AttackedAnimation());
         // A box opened directly starts its own chain at count 0; boxes reached by a chain add one
-        // to the starter's count.
+        // to the starter's count. The animation starts after, as it reads that count.
         if (beginPoint == null)
         {
 
@@ -91,6 +90,7 @@ public class Box : Prop
         {
             GameLogic.instance.goodsManager.AddBeginPointCount(this.beginPoint, 1);
         }
+        StartCoroutine(AttackedAnimation());
     }
 
     public override void PlayAttacked()
