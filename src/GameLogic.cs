@@ -403,7 +403,7 @@ public class GameLogic : MonoBehaviour {
             speed = speed > 0.1f ? 0.1f : speed;
             while (gameOverManager.GetChangeLimitTime(0) > 0) {
                 gameOverManager.GetChangeLimitTime(-1);
-                gameOverManager.AddScore(PointItem.TIME_REMAIN,GoodsType.PROP_SANDGLASS,Vector3.one);
+                gameOverManager.AddScore(PointItem.TIME_REMAIN,GoodsType.PROP_SANDGLASS,Vector3.one,1);
                 SoundManager.PlayOneShotSound(AudioType.涨分数, 1);
                 yield return new WaitForSeconds(speed);
             }

@@ -334,6 +334,7 @@ public class PlayerSignManager : MonoBehaviour
 					UITool.hideGuideTips();
 
 					yield return new WaitForSeconds(2F);
+					clickMust = null;
 					UITool.releaseForbidedBtn();
 					roads.Clear();
 					step = -1;

@@ -231,6 +231,9 @@ public class GuideTests
         Tap(new Point(3, 1), false, 2);
         Game.RunUntil(() => Game.Window(WindowType.passPanel) != null, 20);
         Assert.Null(Game.Window(WindowType.guideTips));
+        // The guide's end frees the map from its last cell.
+        Game.Run(3);
+        Assert.Null(PlayerSignManager.clickMust);
         Assert.True(DataManager.uiModel.sceneLevelModel[SceneType.PASTORALISM][1].startCount > 0);
     }
 

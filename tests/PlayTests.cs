@@ -106,6 +106,29 @@ public class PlayTests
     }
 
     [Fact]
+    public void EachSecondLeftOnAWonLevelsClockScores()
+    {
+        Returning(() =>
+        {
+            DataManager.instance.UnLockScene(1);
+            DataManager.instance.UnLockLevel(SceneType.DUNGEON, 2);
+        });
+        Enter(1, 2);
+        CloseFirstSeen();
+        Game.Run(2);
+        GameOverManager over = GameLogic.instance.gameOverManager;
+        int left = over.GetChangeLimitTime(0);
+        GameLogic.instance.HandleGameOver(true);
+        // The boxes left are opened and the props picked up first; then the clock runs down.
+        Game.RunUntil(() => over.GetChangeLimitTime(0) < left, 20);
+        int score = over.taskData.allScore;
+        left = over.GetChangeLimitTime(0);
+        Assert.True(left > 0);
+        Game.RunUntil(() => over.GetChangeLimitTime(0) == 0, 10);
+        Assert.Equal(score + left * over.goodsScore[PointItem.TIME_REMAIN][(int)GoodsType.PROP_SANDGLASS].GetScore(1), over.taskData.allScore);
+    }
+
+    [Fact]
     public void AFirstWinPaysTheExtraRewardsOfTheLevelPlayed()
     {
         Returning();
@@ -282,5 +305,23 @@ public class PlayTests
         Assert.True(GameLogic.instance.gameOverManager.taskData.allScore > score);
         Goods key = DataManager.allGoods[MapTool.GetPTI(box)].GetComponent<Goods>();
         Assert.Equal(GoodsType.PROP_KEY, key.goodsType);
+    }
+
+    [Fact]
+    public void TheFirstBoxAChainReachesScoresOneStepMoreThanTheBoxThatStartedIt()
+    {
+        Returning();
+        Enter(1, 1);
+        Game.Run(2);
+        // Two shut boxes with no mine in them.
+        var boxes = DataManager.allGoods.Values.Where(o => o != null).Select(o => o.GetComponent<Goods>())
+            .Where(g => g is Box && g.goodsType == GoodsType.BOX_BOX && g.action == GoodsActionType.Normal && !g.isLock
+                && DataManager.mapData.elementInfo[g.point.x, g.point.y].prop != (int)GoodsType.ORGAN_BOMB).ToList();
+        int score = GameLogic.instance.gameOverManager.taskData.allScore;
+        // The tapped box counts 0; the box it opens, as its chain does, counts 1.
+        GameLogic.instance.goodsManager.AttackGoods(boxes[0].point, BornWay.hit);
+        GameLogic.instance.goodsManager.OpenBox(boxes[1].point, BornWay.other, boxes[0].point);
+        GoodsScore rule = GameLogic.instance.gameOverManager.goodsScore[PointItem.BOX_BROKEN][5001];
+        Assert.Equal(score + rule.GetScore(0) + rule.GetScore(1), GameLogic.instance.gameOverManager.taskData.allScore);
     }
 }
