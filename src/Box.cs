@@ -77,7 +77,7 @@ public class Box : Prop
         }
         this.beginPoint = beginPoint;
         // A box opened directly starts its own chain at count 0; boxes reached by a chain add one
-        // to the starter's count. The animation starts after, as it reads that count.
+        // to the starter's count.
         if (beginPoint == null)
         {
 
